@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no behavior, so CanBeActivated stays false.
+/// </summary>
+public class DeckCard : CardObject
+{
+}

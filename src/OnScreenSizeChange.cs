@@ -1,0 +1,4 @@
+/// <summary>
+/// Parameterless and void, so handlers are passed no size values.
+/// </summary>
+public delegate void OnScreenSizeChange();

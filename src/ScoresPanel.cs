@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class ScoresPanel : TargetItem
+{
+	public UILabel score;
+
+	public override void SetNewCount()
+	{
+		newCount = (int)The.gameLogic.score;
+	}
+
+	public override void SyncLabels()
+	{
+		if (score != null)
+		{
+			// Label reads score over target, e.g. "120/500"; colour depends on currentCount, not
+			// the score.
+			ScorePanel.SetScore(score, (int)The.gameLogic.score, "{0}/" + The.level.TargetScore);
+			if (currentCount <= 0)
+			{score.color = colorZero;}
+			else
+			{score.color = colorMany;}
+		}
+	
+		if (count != null)
+		{
+			ScorePanel.SetScore(count, (int)The.gameLogic.score, "{0}/" + The.level.TargetScore);
+			if (currentCount <= 0)
+			{count.color = colorZero;}
+			else
+			{count.color = colorMany;}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+public abstract class WinCheck : UnityEngine.MonoBehaviour {
+	// Fields
+	public UnityEngine.GameObject completed;
+	public UnityEngine.GameObject notCompleted;
+	private bool lastWiningState;
+	// Methods
+	public abstract bool IsSet();
+	public abstract bool IsWinningState();
+	protected WinCheck() {}
+	public virtual LostCondition IsLosingState() {return LostCondition.None;
+	}
+	public virtual void Sync() {
+		bool flag = IsWinningState ();
+		// Plays only on a false-to-true change, so repeated syncs while met stay silent, but a
+		// first sync that is already met does play it.
+		if(flag && !lastWiningState){
+			OnComplete();
+		}
+		
+		lastWiningState = flag;
+		// The two markers always show opposite states.
+		NGUITools.SetActive (completed, lastWiningState);
+		NGUITools.SetActive (notCompleted, !lastWiningState);
+	}
+	public virtual void OnComplete() {
+		SoundUtils.PlaySound ( SoundFxManager.instance.goalComplete, 1.0f);
+	}
+	public virtual void SetValues(int v) {}
+}
