@@ -141,7 +141,7 @@ public class CampaignLevelIndex
        if (newlevelIndex == 1)
        {
            Campaign prevCampaign = The.campaignSetup.GetPrevCampaign(newcampaign);
-           if (prevCampaign == Campaign.NoCampaign)
+           if (prevCampaign == Campaign.None)
            {
                return null;
            }
@@ -183,15 +183,15 @@ public class CampaignLevelIndex
        Campaign campaign = newcampaign;
        int levelIndex = newlevelIndex;
 
-       if (newcampaign == Campaign.NoCampaign && newlevelIndex == 0)
+       if (newcampaign == Campaign.None && newlevelIndex == 0)
        {
            return null;
        }
 
-       if (levelIndex == 0 && campaign > Campaign.NoCampaign)
+       if (levelIndex == 0 && campaign > Campaign.None)
        {
            campaign = The.campaignSetup.GetPrevCampaign(campaign);
-           if (campaign > Campaign.NoCampaign)
+           if (campaign > Campaign.None)
            {
                levelIndex = The.campaigns.GetLevelCount(campaign);
            }
@@ -204,7 +204,7 @@ public class CampaignLevelIndex
        {
            levelIndex = (levelIndex - The.campaigns.GetLevelCount(campaign));
            campaign = The.campaignSetup.GetNextCampaign(campaign);
-           if (campaign == Campaign.NoCampaign)
+           if (campaign == Campaign.None)
            {
                return null;
            }
@@ -222,15 +222,15 @@ public class CampaignLevelIndex
         Campaign campaign = newcampaign;
         int levelIndex = newlevelIndex;
 
-        if (newcampaign == Campaign.NoCampaign && newlevelIndex == 0)
+        if (newcampaign == Campaign.None && newlevelIndex == 0)
         {
             return null;
         }
 
-        if (levelIndex == 0 && campaign > Campaign.NoCampaign)
+        if (levelIndex == 0 && campaign > Campaign.None)
         {
             campaign = The.campaignSetup.GetPrevCampaign(campaign);
-            if (campaign > Campaign.NoCampaign)
+            if (campaign > Campaign.None)
             {
                 levelIndex = The.campaigns.GetLevelCount(campaign);
             }
@@ -241,12 +241,25 @@ public class CampaignLevelIndex
             levelIndex = (levelIndex - The.campaigns.GetLevelCount(campaign));
             Campaign lastKnown = campaign;
             campaign = The.campaignSetup.GetNextCampaign(campaign);
-            if (campaign == Campaign.NoCampaign)
+            if (campaign == Campaign.None)
             {
                 return new CampaignLevelIndex(lastKnown, The.campaigns.GetLevelCount(lastKnown));
             }
         }
 
         return new CampaignLevelIndex(campaign, levelIndex);
+    }
+}
+
+public class Campaigns
+{
+    public LevelConfigAbstract GetLevelByIndex(Campaign campaign, int levelIndex, bool b)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public int GetLevelCount(Campaign campaign)
+    {
+        throw new System.NotImplementedException();
     }
 }

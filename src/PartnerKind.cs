@@ -42,5 +42,25 @@ public enum PartnerKind
 	Xiaomi,
 
 	Kakao,
-	KakaoUnauthorized
+	KakaoUnauthorized,
+
+	Kremlin,
+	VkontakteApp,
+	VkwiyiApp,
+	VkontakteWeb,
+	Odnoklassniki,
+	Vkontakte,
+	VKAlg,
+	Admob,
+	MyMailRu,
+	GoogleSocialPlayers,
+	BriredexTest2,
+	SelvarelD2,
+	Dorogatest,
+	OdnoklassnikiApp,
+	Aeromodel,
+	MiniPlay,
+	CydatraSoftware,
+	Selsaria,
+	KakaoWeb
 }

@@ -138,12 +138,12 @@ public abstract class ProgressAbstract
                         levelProgressPair.Value.state = LevelStatus.Completed;
 
                         // Finishing the last level of a campaign unlocks level 1 of the campaign
-                        // that follows; Campaign.Default means there is none.
+                        // that follows; Campaign.None means there is none.
                         bool levelIsLast = (The.config.GetLevelCount(pair.Key) == levelProgressPair.Key);
                         if (levelIsLast)
                         {
                             Campaign nextCampaign = The.campaignSetup.GetNextCampaign(pair.Key);
-                            if (nextCampaign != Campaign.Default)
+                            if (nextCampaign != Campaign.None)
                             {
                                 CampaignProgress nextCampaignProgress = null;
                                 if (!ProgressByCampaign.TryGetValue(nextCampaign, out nextCampaignProgress))

@@ -21,7 +21,7 @@ public class ReportBugPopup : IngamePopup {
             // With the AvocadoSupport flag, opens the partner FAQ page with device and version
             // data in the query; otherwise shows a confirm popup whose confirm action composes a
             // support mail.
-            if (The.config.HasFlag(Config.Flag.AvocadoSupport)) {
+            if (The.config.HasFlag(Flag.AvocadoSupport)) {
                 Application.OpenURL("http://static.support-partner.example/game/faq.php" + string.Format(
                     "?consultCn={0}&consultUserPinId=&device={1}&osType={2}&osVersion={3}&gameVersion={4}",
                        Auth.GetClientUid(),

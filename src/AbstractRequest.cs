@@ -1,0 +1,4 @@
+public abstract class AbstractRequest
+{
+	public abstract string url { get; }
+}

@@ -1,0 +1,9 @@
+public class AuthData
+{
+	public string loginToken;
+
+	public AuthData(string loginToken)
+	{
+		this.loginToken = loginToken;
+	}
+}

@@ -1,0 +1,9 @@
+public abstract class Bonus
+{
+	public string id;
+
+	protected Bonus(string id)
+	{
+		this.id = id;
+	}
+}

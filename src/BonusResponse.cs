@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class BonusResponse
+{
+	public static BonusResponse DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new BonusResponse();
+	}
+}

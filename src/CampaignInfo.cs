@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class CampaignInfo
+{
+	public static CampaignInfo DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new CampaignInfo();
+	}
+}

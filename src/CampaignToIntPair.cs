@@ -1,0 +1,6 @@
+[System.Serializable]
+public class CampaignToIntPair
+{
+	public Campaign key;
+	public int value;
+}

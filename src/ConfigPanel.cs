@@ -1,0 +1,9 @@
+using System;
+
+public static class ConfigPanel
+{
+	public static void Sync()
+	{
+		throw new NotImplementedException();
+	}
+}

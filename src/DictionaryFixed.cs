@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public class DictionaryFixed<TKey, TValue> : Dictionary<TKey, TValue>
+{
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class FriendInfoResponse
+{
+	public static FriendInfoResponse DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new FriendInfoResponse();
+	}
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class GetWealthRequest
+{
+	public static GetWealthRequest DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new GetWealthRequest();
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using Boomlagoon.JSON;
+
+public class GiftResponse
+{
+	public static GiftResponse DeserializeJson(JsonObject json)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+public static class GooglePlus
+{
+	public static string GetLeaderboardName(int index, string campaign)
+	{
+		throw new NotImplementedException();
+	}
+}

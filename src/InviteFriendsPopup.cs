@@ -1,0 +1,9 @@
+using System;
+
+public class InviteFriendsPopup : IngamePopup
+{
+	public static void ShowPopup()
+	{
+		throw new NotImplementedException();
+	}
+}

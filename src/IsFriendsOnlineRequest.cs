@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class IsFriendsOnlineRequest
+{
+	public static IsFriendsOnlineRequest DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new IsFriendsOnlineRequest();
+	}
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class IsFriendsRegisteredRequest
+{
+	public static IsFriendsRegisteredRequest DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new IsFriendsRegisteredRequest();
+	}
+}

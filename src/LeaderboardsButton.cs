@@ -1,0 +1,9 @@
+using System;
+
+public static class LeaderboardsButton
+{
+	public static void SyncInstance()
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+public class LevelConfigAbstract
+{
+	public Campaign Campaign;
+	public int Index;
+	public int IndexTotal;
+
+	public int GetNeededScoreFor(int stars)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+
+public class LevelRequirementsButtonTime : MonoBehaviour
+{
+	public void SetActions(Action onAction, Action onClose)
+	{
+		throw new NotImplementedException();
+	}
+
+	public void Sync(LevelConfigAbstract level)
+	{
+		throw new NotImplementedException();
+	}
+}

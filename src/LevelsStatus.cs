@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class LevelsStatus
+{
+	public static LevelsStatus DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new LevelsStatus();
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+public static class ListExtensions
+{
+	public static bool IsEmpty<T>(this List<T> list)
+	{
+		throw new NotImplementedException();
+	}
+}

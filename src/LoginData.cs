@@ -1,0 +1,9 @@
+public class LoginData
+{
+	public LoginToken loginToken;
+
+	public LoginData(LoginToken loginToken)
+	{
+		this.loginToken = loginToken;
+	}
+}

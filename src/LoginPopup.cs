@@ -1,0 +1,9 @@
+using System;
+
+public class LoginPopup : IngamePopup
+{
+	public static void ShowPopup(Action onLogin)
+	{
+		throw new NotImplementedException();
+	}
+}

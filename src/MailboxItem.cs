@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class MailboxItem
+{
+	public static MailboxItem DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new MailboxItem();
+	}
+}

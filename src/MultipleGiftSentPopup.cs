@@ -1,0 +1,9 @@
+using System;
+
+public class MultipleGiftSentPopup : IngamePopup
+{
+	public static void ShowPopup(Action onClose)
+	{
+		throw new NotImplementedException();
+	}
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class OfferData
+{
+	public static OfferData DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new OfferData();
+	}
+}

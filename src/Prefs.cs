@@ -1,0 +1,9 @@
+using System;
+
+public static class Prefs
+{
+	public static void DeleteKey(PrefsKind key)
+	{
+		throw new NotImplementedException();
+	}
+}

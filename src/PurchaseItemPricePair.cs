@@ -1,0 +1,6 @@
+[System.Serializable]
+public class PurchaseItemPricePair
+{
+	public PurchaseKind purchaseKind;
+	public ItemPrice value;
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class ReportTransactionsRequest
+{
+	public static ReportTransactionsRequest DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new ReportTransactionsRequest();
+	}
+}

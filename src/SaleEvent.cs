@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class SaleEvent
+{
+	public static SaleEvent DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new SaleEvent();
+	}
+}

@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class SaveLogInfo
+{
+	public static SaveLogInfo DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new SaveLogInfo();
+	}
+}

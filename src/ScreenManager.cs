@@ -1,0 +1,11 @@
+using System;
+
+public class ScreenManager
+{
+	public event OnScreenSizeChange onScreenSizeChanged;
+
+	public void ResizeScreen()
+	{
+		throw new NotImplementedException();
+	}
+}

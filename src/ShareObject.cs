@@ -1,0 +1,6 @@
+public class ShareObject
+{
+	public string title;
+	public string message;
+	public string imageUrl;
+}

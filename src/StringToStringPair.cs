@@ -1,0 +1,6 @@
+[System.Serializable]
+public class StringToStringPair
+{
+	public string key;
+	public string value;
+}

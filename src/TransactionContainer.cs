@@ -1,0 +1,13 @@
+using Boomlagoon.JSON;
+
+public class TransactionContainer
+{
+	public static TransactionContainer DeserializeJson(JsonObject json)
+	{
+		if (json == null)
+		{
+			return null;
+		}
+		return new TransactionContainer();
+	}
+}

@@ -1,0 +1,4 @@
+public class WWWRequest
+{
+	public HTTP.Request www;
+}

@@ -1,0 +1,4 @@
+public class WaitingForSharePopup : IngamePopup
+{
+	public static WaitingForSharePopup popup;
+}
