@@ -11,7 +11,13 @@ public static class Host
 	/// <summary>Registers every scene and loads the Loader scene, with or without the server.</summary>
 	public static void Start(bool withServer)
 	{
+		if (withServer)
+			ServerHost.Start();
 		Engine.RegisterScene(Scenes.Loader.ToString(), LoaderScene.Build);
+		Engine.RegisterScene(Scenes.Menu.ToString(), MenuScene.Build);
+		Engine.RegisterScene(Scenes.WorldMap.ToString(), WorldMapScene.Build);
+		Engine.RegisterScene(Scenes.Game.ToString(), GameScene.Build);
+		Engine.RegisterScene(Scenes.Editor.ToString(), EditorScene.Build);
 		Engine.LoadScene(Scenes.Loader.ToString());
 	}
 
@@ -33,6 +39,20 @@ public static class Host
 		if (command == "show" && words.Length == 1)
 		{
 			Console.Write(Engine.Describe());
+			return true;
+		}
+		if (command == "popup" && words.Length > 1)
+		{
+			GuiBase.ShowPopup((PopupKind)Enum.Parse(typeof(PopupKind), words[1]));
+			Engine.Frame();
+			return true;
+		}
+		if (command == "server" && words.Length > 1)
+		{
+			if (words[1] == "start")
+				ServerHost.Start();
+			else
+				ServerHost.Stop();
 			return true;
 		}
 		GameObject target = words.Length > 1 ? Engine.Find(words[1]) : null;
@@ -73,5 +93,6 @@ public static class Host
 	public static void Quit()
 	{
 		PlayerPrefs.Save();
+		ServerHost.Stop();
 	}
 }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>The objects of the Menu scene.</summary>
+internal static class MenuScene
+{
+	internal static void Build()
+	{
+	}
+}

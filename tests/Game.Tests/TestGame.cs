@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Runs the game as the example host does: the engine is shared, so tests run one at a time.
+/// </summary>
+internal static class TestGame
+{
+	/// <summary>A fresh start from the Loader scene, with no saved prefs.</summary>
+	internal static void Start(bool withServer = true)
+	{
+		Engine.Reset();
+		Engine.PrefsPath = null;
+		Host.Start(withServer);
+	}
+
+	/// <summary>Runs host commands, one a line, and returns what the game printed.</summary>
+	internal static string Run(string commands)
+	{
+		TextWriter console = Console.Out;
+		var output = new StringWriter();
+		Console.SetOut(output);
+		try
+		{
+			foreach (string line in commands.Split('\n'))
+				Host.Execute(line);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
+	}
+}
