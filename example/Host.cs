@@ -3,8 +3,8 @@ using System.Globalization;
 using UnityEngine;
 
 /// <summary>
-/// The host's commands, as a user types them: wait, click, drag, type, set, activate, popup, show,
-/// server and quit (README lists them).
+/// The host's commands, as a user types them: wait, click, drag, type, set, activate, popup, load,
+/// show, server and quit (README lists them).
 /// </summary>
 public static class Host
 {
@@ -44,6 +44,12 @@ public static class Host
 		if (command == "popup" && words.Length > 1)
 		{
 			GuiBase.ShowPopup((PopupKind)Enum.Parse(typeof(PopupKind), words[1]));
+			Engine.Frame();
+			return true;
+		}
+		if (command == "load" && words.Length > 1)
+		{
+			Application.LoadLevel(words[1]);
 			Engine.Frame();
 			return true;
 		}
