@@ -1,5 +1,8 @@
 using System;
 
+/// <summary>
+/// The parameterless constructor is for the engine, which fills serialized fields itself.
+/// </summary>
 [Serializable]
 public class ItemPrice
 {
@@ -10,6 +13,11 @@ public class ItemPrice
 	public int itemId;
 	public bool hidden;
 	public bool special;
+	public int discount;
+
+	private ItemPrice()
+	{
+	}
 
 	public ItemPrice(float price, int count, int bonus, float priceUsd, int itemId, bool hidden = false, bool special = false)
 	{
@@ -24,6 +32,6 @@ public class ItemPrice
 
 	public static ItemPrice ConstructWithDiscount(int price, int count, int bonus, float priceUsd, int discount, int itemId, bool hidden, bool special)
 	{
-		throw new NotImplementedException();
+		return new ItemPrice(price, count, bonus, priceUsd, itemId, hidden, special) { discount = discount };
 	}
 }

@@ -1,9 +1,10 @@
-using System;
-
 public static class LanguageUtils
 {
+	/// <summary>
+	/// The game's page (the contentUrl setting) in the current language.
+	/// </summary>
 	public static string GetFullUrlWithLanguage()
 	{
-		throw new NotImplementedException();
+		return The.config.contentUrl + "?lang=" + The.languageSetup.CurrentLanguage;
 	}
 }

@@ -1,24 +1,29 @@
-using System;
-
+/// <summary>
+/// Purchases and what they hold, read from the current partner's price table.
+/// </summary>
 public static class Payments
 {
 	public static string GetClientSystemUid()
 	{
-		throw new NotImplementedException();
+		return The.paymentService.GetClientId();
 	}
 
 	public static float GetItemPriceFloat(PurchaseKind kind)
 	{
-		throw new NotImplementedException();
+		return The.partnerSetup.currentPartnerConfig.prices[kind].price;
 	}
 
+	/// <summary>
+	/// Rubies a pack gives: its count plus its bonus, e.g. 50 + 5 for purchase_55_rubies.
+	/// </summary>
 	public static int GetItemValue(PurchaseKind kind)
 	{
-		throw new NotImplementedException();
+		ItemPrice price = The.partnerSetup.currentPartnerConfig.prices[kind];
+		return price.count + price.bonus;
 	}
 
 	public static void Purchase(PurchaseKind kind)
 	{
-		throw new NotImplementedException();
+		The.paymentService.Purchase(kind);
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using Boomlagoon.JSON;
+using UnityEngine;
 
 public class Reward
 {
@@ -12,8 +13,29 @@ public class Reward
 		this.count = count;
 	}
 
+	/// <summary>
+	/// Reads "type" (an enum name; missing or unknown keeps RUBIES, the latter with a logged
+	/// error) and "count".
+	/// </summary>
 	public static Reward DeserializeJson(JsonObject json)
 	{
-		throw new NotImplementedException();
+		if (json == null)
+		{
+			return null;
+		}
+		var reward = new Reward(RewardType.RUBIES, (int)json.GetLong("count"));
+		try
+		{
+			string stringEnum = Utils.DecodeEncodedNonAsciiCharacters(json.GetString("type"));
+			if (stringEnum != string.Empty)
+			{
+				reward.type = (RewardType)Enum.Parse(typeof(RewardType), stringEnum);
+			}
+		}
+		catch (Exception ex)
+		{
+			Debug.LogError("Enum parse error " + ex);
+		}
+		return reward;
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 public struct qfloat
 {
 	private int a;
@@ -15,6 +13,6 @@ public struct qfloat
 
 	public static implicit operator lfloat(qfloat v)
 	{
-		throw new NotImplementedException();
+		return new lfloat(v.a, v.b, v.c);
 	}
 }

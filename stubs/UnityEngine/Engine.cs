@@ -90,6 +90,8 @@ namespace UnityEngine
 		/// <summary>Clears the scene, time, coroutines and in-memory prefs; scene builders stay.</summary>
 		public static void Reset()
 		{
+			foreach (GameObject root in roots)
+				MarkDestroyed(root);
 			roots.Clear();
 			coroutines.Clear();
 			invocations.Clear();

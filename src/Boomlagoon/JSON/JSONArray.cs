@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -6,19 +5,26 @@ namespace Boomlagoon.JSON
 {
 	public class JSONArray : IEnumerable<JSONValue>
 	{
+		internal readonly List<JSONValue> values = new List<JSONValue>();
+
 		public void Add(JSONValue value)
 		{
-			throw new NotImplementedException();
+			values.Add(value);
 		}
 
 		public IEnumerator<JSONValue> GetEnumerator()
 		{
-			throw new NotImplementedException();
+			return values.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
 			return GetEnumerator();
+		}
+
+		public override string ToString()
+		{
+			return "[" + string.Join(",", values) + "]";
 		}
 	}
 }
