@@ -10,6 +10,18 @@ internal static class LoaderScene
 		selector.pcLoader = Loader(selector, "PcLoader");
 		selector.webLoader = Loader(selector, "WebLoader");
 		selector.flashLoader = Loader(selector, "FlashLoader");
+
+		// The splash is kept through scene loads, so it plays on over the world map once activated.
+		var logoScene = new GameObject("LogoScene").AddComponent<LogoScene>();
+		Object.DontDestroyOnLoad(logoScene);
+		logoScene.Logo = Child(logoScene.gameObject, "Logo").AddComponent<UITexture>();
+		logoScene.loader = Child(logoScene.gameObject, "Loader");
+		logoScene.loader.AddComponent<UISprite>().spriteName = "loader";
+		logoScene.fallbackTexture = new Texture2D(0, 0) { name = "logo_fallback" };
+
+		var zenmerex = new GameObject("ZenmerexLoader");
+		zenmerex.AddComponent<ZenmerexLoaderFake>();
+		Child(zenmerex, "Splash").AddComponent<UISprite>().spriteName = "zenmerex";
 	}
 
 	private static LoaderLogic Loader(LoaderSelector selector, string name)
@@ -17,5 +29,12 @@ internal static class LoaderScene
 		var go = new GameObject(name);
 		go.transform.parent = selector.transform;
 		return go.AddComponent<LoaderLogic>();
+	}
+
+	private static GameObject Child(GameObject parent, string name)
+	{
+		var go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go;
 	}
 }

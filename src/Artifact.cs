@@ -1,10 +1,33 @@
 using System;
 using Boomlagoon.JSON;
 
+/// <summary>
+/// An artifact the player owns.
+/// </summary>
 public class Artifact
 {
-	public static Artifact DeserializeJson(JsonObject json)
+	public ArtifactKind kind;
+
+	public static Artifact DeserializeJson(JsonObject source)
 	{
-		throw new NotImplementedException();
+		if (source == null)
+		{
+			return null;
+		}
+		var result = new Artifact();
+		string kindName = source.GetString("kind");
+		if (!string.IsNullOrEmpty(kindName))
+		{
+			result.kind = (ArtifactKind)Enum.Parse(typeof(ArtifactKind), kindName);
+		}
+		return result;
+	}
+
+	public JsonObject SerializeJson()
+	{
+		var target = new JsonObject();
+		target.Add("_t", "Artifact");
+		target.Add("kind", this.kind.ToString());
+		return target;
 	}
 }

@@ -1,12 +1,29 @@
-using System;
 using Boomlagoon.JSON;
 
+/// <summary>
+/// When a friend was invited, in DateTime ticks.
+/// </summary>
 public class FriendInvitation
 {
 	public long invitedOn;
 
-	public static FriendInvitation DeserializeJson(JsonObject json)
+	public static FriendInvitation DeserializeJson(JsonObject source)
 	{
-		throw new NotImplementedException();
+		if (source == null)
+		{
+			return null;
+		}
+		return new FriendInvitation { invitedOn = source.GetLong("invitedOn") };
+	}
+
+	public JsonObject SerializeJson()
+	{
+		var target = new JsonObject();
+		target.Add("_t", "FriendInvitation");
+		if (this.invitedOn != 0)
+		{
+			target.Add("invitedOn", this.invitedOn);
+		}
+		return target;
 	}
 }

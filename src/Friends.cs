@@ -1,20 +1,30 @@
-using System;
 using System.Collections.Generic;
 
+/// <summary>
+/// The player's friends as the server last answered them.
+/// </summary>
 public static class Friends
 {
+	private static List<FriendInfo> friends = new List<FriendInfo>();
+
+	public static List<FriendInfo> GetFriends()
+	{
+		return friends;
+	}
+
 	public static int GetFriendsCount()
 	{
-		throw new NotImplementedException();
+		return friends.Count;
 	}
 
 	public static bool IsFriendsSupported()
 	{
-		throw new NotImplementedException();
+		return The.paymentService.IsFriendsSupported();
 	}
 
 	public static void UpdateFriends(List<FriendInfo> friends)
 	{
-		throw new NotImplementedException();
+		Friends.friends = friends;
+		IntegrationCallbacks.OnFriendsReceived();
 	}
 }

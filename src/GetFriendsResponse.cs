@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Boomlagoon.JSON;
 
@@ -8,11 +7,24 @@ public class GetFriendsResponse
 
 	public static GetFriendsResponse Deserialize(string s)
 	{
-		throw new NotImplementedException();
+		return DeserializeJson(JsonObject.Parse(s));
 	}
 
-	public static GetFriendsResponse DeserializeJson(JsonObject json)
+	public static GetFriendsResponse DeserializeJson(JsonObject source)
 	{
-		throw new NotImplementedException();
+		if (source == null)
+		{
+			return null;
+		}
+		var result = new GetFriendsResponse { friends = new List<FriendInfo>() };
+		var friendsArr = source.GetArray("friends");
+		if (friendsArr != null)
+		{
+			foreach (var json in friendsArr)
+			{
+				result.friends.Add(FriendInfo.DeserializeJson(json.Obj));
+			}
+		}
+		return result;
 	}
 }

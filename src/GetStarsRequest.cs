@@ -1,15 +1,33 @@
-using System;
 using Boomlagoon.JSON;
 
-public class GetStarsRequest
+/// <summary>
+/// Asks for the stars the server holds for the player's levels; answered by a GetStarsResponse.
+/// </summary>
+public class GetStarsRequest : AbstractRequest
 {
+	public override string url
+	{
+		get { return "stars"; }
+	}
+
 	public static GetStarsRequest DeserializeJson(JsonObject json)
 	{
-		throw new NotImplementedException();
+		if (json == null)
+		{
+			return null;
+		}
+		return new GetStarsRequest();
 	}
 
 	public static AbstractRequest GetGetStarsRequest()
 	{
-		throw new NotImplementedException();
+		return Server.WrapRequest(new GetStarsRequest());
+	}
+
+	public override string Serialize()
+	{
+		var target = new JsonObject();
+		target.Add("_t", "GetStarsRequest");
+		return target.ToString();
 	}
 }

@@ -1,10 +1,13 @@
-using System;
 using Boomlagoon.JSON;
 
 public class GiftResponse
 {
 	public static GiftResponse DeserializeJson(JsonObject json)
 	{
-		throw new NotImplementedException();
+		if (json == null)
+		{
+			return null;
+		}
+		return new GiftResponse();
 	}
 }

@@ -1,17 +1,28 @@
-using System;
 using Boomlagoon.JSON;
 
+/// <summary>
+/// The server's answer to an AuthRequest: the token later requests carry and the player's id.
+/// </summary>
 public class LoginToken
 {
 	public string loginToken;
+	public string userId;
 
 	public static LoginToken Deserialize(string s)
 	{
-		throw new NotImplementedException();
+		return DeserializeJson(JsonObject.Parse(s));
 	}
 
-	public static LoginToken DeserializeJson(JsonObject json)
+	public static LoginToken DeserializeJson(JsonObject source)
 	{
-		throw new NotImplementedException();
+		if (source == null)
+		{
+			return null;
+		}
+		return new LoginToken
+		{
+			loginToken = source.GetString("loginToken"),
+			userId = source.GetString("userId")
+		};
 	}
 }

@@ -1,10 +1,13 @@
-using System;
 using Boomlagoon.JSON;
 
 public class Mailbox
 {
 	public static Mailbox DeserializeJson(JsonObject json)
 	{
-		throw new NotImplementedException();
+		if (json == null)
+		{
+			return null;
+		}
+		return new Mailbox();
 	}
 }

@@ -126,7 +126,7 @@ public abstract class ProgressAbstract
         {
             Debug.Log("Migrating save from version 0 to 1");
             SaveVersion = 1;
-            foreach (KeyValuePair<Campaign, CampaignProgress> pair in ProgressByCampaign)
+            foreach (KeyValuePair<Campaign, CampaignProgress> pair in new Dictionary<Campaign, CampaignProgress>(ProgressByCampaign))
             {
                 // The copy lets the loop unlock the next level in this same campaign without
                 // modifying the collection it is enumerating.

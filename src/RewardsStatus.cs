@@ -1,15 +1,21 @@
-using System;
 using Boomlagoon.JSON;
 
 public class RewardsStatus
 {
 	public static RewardsStatus DeserializeJson(JsonObject json)
 	{
-		throw new NotImplementedException();
+		if (json == null)
+		{
+			return null;
+		}
+		return new RewardsStatus();
 	}
 
+	/// <summary>
+	/// The status of a bonus never received.
+	/// </summary>
 	public static RewardsStatus GetEmpty()
 	{
-		throw new NotImplementedException();
+		return new RewardsStatus();
 	}
 }

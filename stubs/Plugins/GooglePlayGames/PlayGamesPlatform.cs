@@ -1,5 +1,7 @@
-// Stand-in for the Google Play Games plugin: only the members the game calls.
-using System;
+// Stand-in for the Google Play Games plugin: only the members the game calls. Activate makes the
+// platform the social service (UnityEngine.Social's stand-in signs in and records reports); its UI
+// calls print what the screen would show.
+using UnityEngine;
 
 namespace GooglePlayGames
 {
@@ -9,17 +11,20 @@ namespace GooglePlayGames
 
 		public static PlayGamesPlatform Activate()
 		{
-			throw new NotImplementedException();
+			if (Instance == null)
+				Instance = new PlayGamesPlatform();
+			return Instance;
 		}
 
 		public void ShowAchievementsUI()
 		{
-			throw new NotImplementedException();
+			Debug.Log("Play Games shows achievements: " + Social.achievements.Count + " unlocked");
 		}
 
 		public void ShowLeaderboardUI(string leaderboardId)
 		{
-			throw new NotImplementedException();
+			long best;
+			Debug.Log("Play Games shows leaderboard " + leaderboardId + (Social.scores.TryGetValue(leaderboardId, out best) ? ", best score " + best : ", no score yet"));
 		}
 	}
 }
