@@ -1,15 +1,29 @@
 using System;
 using UnityEngine;
 
+/// <summary>
+/// Pulses the card's scale while a hint is shown.
+/// </summary>
 public class Animate : MonoBehaviour
 {
+	private bool animating;
+
 	public void StartAnimate()
 	{
-		throw new NotImplementedException();
+		animating = true;
 	}
 
 	public void StopAnimating()
 	{
-		throw new NotImplementedException();
+		animating = false;
+		transform.localScale = Vector3.one;
+	}
+
+	private void Update()
+	{
+		if (animating)
+		{
+			transform.localScale = Vector3.one * (1f + 0.05f * (float)Math.Sin(Time.time * 10f));
+		}
 	}
 }

@@ -253,13 +253,38 @@ public class CampaignLevelIndex
 
 public class Campaigns
 {
-    public LevelConfigAbstract GetLevelByIndex(Campaign campaign, int levelIndex, bool b)
+    private readonly Dictionary<string, LevelConfigAbstract> levels = new Dictionary<string, LevelConfigAbstract>();
+
+    /// <summary>
+    /// Reads Resources/Levels/&lt;campaign&gt;/&lt;index&gt;.json; with cache set, the level is kept
+    /// and the same object is returned on later calls. Null when there is no such file.
+    /// </summary>
+    public LevelConfigAbstract GetLevelByIndex(Campaign campaign, int levelIndex, bool cache)
     {
-        throw new System.NotImplementedException();
+        string path = "Levels/" + campaign + "/" + levelIndex;
+        LevelConfigAbstract level;
+        if (cache && levels.TryGetValue(path, out level))
+        {
+            return level;
+        }
+        TextAsset text = Resources.Load<TextAsset>(path);
+        if (text == null)
+        {
+            return null;
+        }
+        level = LevelConfig.Deserialize(text.text);
+        level.Campaign = campaign;
+        level.Index = levelIndex;
+        level.IndexTotal = CampaignLevelIndex.GetLevelNumber(campaign, levelIndex);
+        if (cache)
+        {
+            levels[path] = level;
+        }
+        return level;
     }
 
     public int GetLevelCount(Campaign campaign)
     {
-        throw new System.NotImplementedException();
+        return The.config.GetLevelCount(campaign);
     }
 }

@@ -1,14 +1,16 @@
-using System;
-
 public class LevelConfigAbstract
 {
 	public Campaign Campaign;
 	public int Index;
 	public int IndexTotal;
 	public LevelRequirements requirements = new LevelRequirements();
+	/// <summary>
+	/// The scores needed for one, two and three stars.
+	/// </summary>
+	public int[] starScores = new int[3];
 
 	public int GetNeededScoreFor(int stars)
 	{
-		throw new NotImplementedException();
+		return starScores[stars - 1];
 	}
 }

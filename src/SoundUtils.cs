@@ -1,15 +1,14 @@
-using System;
 using UnityEngine;
 
 public static class SoundUtils
 {
 	public static void PlaySound(AudioClip clip)
 	{
-		throw new NotImplementedException();
+		NGUITools.PlaySound(clip);
 	}
 
 	public static void PlaySound(AudioClip clip, float volume)
 	{
-		throw new NotImplementedException();
+		NGUITools.PlaySound(clip);
 	}
 }

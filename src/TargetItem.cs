@@ -1,7 +1,9 @@
-using System;
 using UnityEngine;
 
-public class TargetItem : MonoBehaviour
+/// <summary>
+/// A goal counter: each frame SetNewCount reads the count and SyncLabels shows it when it changed.
+/// </summary>
+public abstract class TargetItem : MonoBehaviour
 {
 	public UILabel count;
 	public Color colorZero;
@@ -10,13 +12,24 @@ public class TargetItem : MonoBehaviour
 	protected int currentCount;
 	protected int newCount;
 
-	public virtual void SetNewCount()
+	private void Start()
 	{
-		throw new NotImplementedException();
+		SetNewCount();
+		currentCount = newCount;
+		SyncLabels();
 	}
 
-	public virtual void SyncLabels()
+	private void Update()
 	{
-		throw new NotImplementedException();
+		SetNewCount();
+		if (newCount != currentCount)
+		{
+			currentCount = newCount;
+			SyncLabels();
+		}
 	}
+
+	public abstract void SetNewCount();
+
+	public abstract void SyncLabels();
 }

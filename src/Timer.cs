@@ -1,19 +1,26 @@
-using System;
+using UnityEngine;
 
+/// <summary>
+/// Measures a duration in game time from the moment it is made.
+/// </summary>
 public class Timer
 {
+	private readonly float start;
+	private readonly float duration;
+
 	public Timer(float duration)
 	{
-		throw new NotImplementedException();
+		start = Time.time;
+		this.duration = duration;
 	}
 
 	public float GetCompletePercent()
 	{
-		throw new NotImplementedException();
+		return duration > 0 ? Mathf.Clamp01((Time.time - start) / duration) : 1f;
 	}
 
 	public bool IsEnded()
 	{
-		throw new NotImplementedException();
+		return Time.time >= start + duration;
 	}
 }
