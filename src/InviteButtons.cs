@@ -1,15 +1,26 @@
 using System;
 using UnityEngine;
 
+/// <summary>
+/// Keeps the invite button of a popup and points it at the invite action.
+/// </summary>
 public class InviteButtons : MonoBehaviour
 {
+	public UIButton button;
+
 	public static InviteButtons Generate(GameObject parent, UIButton button, Action invite)
 	{
-		throw new NotImplementedException();
+		var inviteButtons = parent.AddComponent<InviteButtons>();
+		inviteButtons.button = button;
+		inviteButtons.SyncInviteButton(invite);
+		return inviteButtons;
 	}
 
 	public void SyncInviteButton(Action invite)
 	{
-		throw new NotImplementedException();
+		if (button != null)
+		{
+			EventDelegate.Set(button.onClick, delegate { invite(); });
+		}
 	}
 }

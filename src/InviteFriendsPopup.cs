@@ -1,9 +1,16 @@
-using System;
-
+/// <summary>
+/// Invites the friends the payment service can invite.
+/// </summary>
 public class InviteFriendsPopup : IngamePopup
 {
 	public static void ShowPopup()
 	{
-		throw new NotImplementedException();
+		PrefabLibrary.GetPreloadedPopup(typeof(InviteFriendsPopup)).StartAnimation();
+	}
+
+	public void Invite()
+	{
+		The.paymentService.InviteFriends(The.paymentService.GetInvitableFriends());
+		Close();
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class LevelButtonNew : MonoBehaviour
@@ -12,18 +11,38 @@ public class LevelButtonNew : MonoBehaviour
 
 	public LevelConfigAbstract currentLevel;
 
+	private void Start()
+	{
+		SetLevelIndex(levelIndex);
+	}
+
 	internal virtual void SetLevelIndex(int index)
 	{
-		throw new NotImplementedException();
+		levelIndex = index;
 	}
 
 	public void ResetLevelIndex()
 	{
-		throw new NotImplementedException();
+		SetLevelIndex(levelIndex);
 	}
 
+	/// <summary>
+	/// The map's button of the level before this one; null when there is none.
+	/// </summary>
 	public LevelButtonNew GetPrevLevelButtonIndex()
 	{
-		throw new NotImplementedException();
+		CampaignLevelIndex prevLevel = CampaignLevelIndex.GetPrevLevelIndex(campaign, levelIndex);
+		if (prevLevel == null)
+		{
+			return null;
+		}
+		foreach (LevelButtonNew button in CampaignMapUnity.GetInstance().GetComponentsInChildren<LevelButtonNew>())
+		{
+			if (button.campaign == prevLevel.campaign && button.levelIndex == prevLevel.levelIndex && button.subLevelIndex == 0)
+			{
+				return button;
+			}
+		}
+		return null;
 	}
 }

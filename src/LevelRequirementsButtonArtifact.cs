@@ -1,15 +1,28 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonArtifact : MonoBehaviour
+/// <summary>
+/// An artifact needed: its ruby price against the player's rubies; a tap buys it, or opens the
+/// ruby shop when the rubies are short.
+/// </summary>
+public class LevelRequirementsButtonArtifact : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsArtifact();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return string.Format(Localization.Get("artifactPanelName"), requirements.GetArtifact(), Wealth.Get(WealthType.RUBIES), The.rubySetup.LevelUnlockPrice);
+	}
+
+	protected override void Act()
+	{
+		if (Wealth.BuyArtifactForRubies(The.rubySetup.LevelUnlockPrice, level.requirements.GetArtifact()))
+		{
+			onAction();
+		}
+		else
+		{
+			BuyScreenNew.ShowPopup(onClose);
+		}
 	}
 }

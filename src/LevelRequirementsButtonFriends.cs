@@ -1,15 +1,20 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonFriends : MonoBehaviour
+/// <summary>
+/// Friends needed: the player's friends against the requirement; a tap opens the invite popup.
+/// </summary>
+public class LevelRequirementsButtonFriends : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsFriends();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return string.Format(Localization.Get("friendsPanelName"), Friends.GetFriendsCount(), requirements.GetFriends());
+	}
+
+	protected override void Act()
+	{
+		InviteFriendsPopup.ShowPopup();
 	}
 }

@@ -1,15 +1,21 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonKeys : MonoBehaviour
+/// <summary>
+/// Keys needed: the keys the player has for the level against the requirement; a tap closes the
+/// popup.
+/// </summary>
+public class LevelRequirementsButtonKeys : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsKeys();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return string.Format(Localization.Get("keysPanelName"), ProgressLogic.GetKeys(level.Campaign, level.Index), requirements.GetKeys());
+	}
+
+	protected override void Act()
+	{
+		onAction();
 	}
 }

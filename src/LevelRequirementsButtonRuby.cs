@@ -1,15 +1,20 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonRuby : MonoBehaviour
+/// <summary>
+/// Rubies needed: the player's rubies against the requirement; a tap opens the ruby shop.
+/// </summary>
+public class LevelRequirementsButtonRuby : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsRuby();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return string.Format(Localization.Get("rubyPanelName"), Wealth.Get(WealthType.RUBIES), requirements.GetRuby());
+	}
+
+	protected override void Act()
+	{
+		BuyScreenNew.ShowPopup(onClose);
 	}
 }

@@ -1,15 +1,22 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonStars : MonoBehaviour
+/// <summary>
+/// Stars needed: the player's total against the requirement; a tap plays the first level not
+/// completed yet, to earn more.
+/// </summary>
+public class LevelRequirementsButtonStars : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsStars();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return string.Format(Localization.Get("starsPanelName"), ProgressLogic.GetTotalStars(), requirements.GetStars());
+	}
+
+	protected override void Act()
+	{
+		onAction();
+		The.scenesLogic.LoadIncompletedLevel();
 	}
 }

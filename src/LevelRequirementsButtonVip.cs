@@ -1,15 +1,21 @@
-using System;
-using UnityEngine;
-
-public class LevelRequirementsButtonVip : MonoBehaviour
+/// <summary>
+/// VIP needed; a tap buys the premium account through the payment service and closes the popup.
+/// </summary>
+public class LevelRequirementsButtonVip : LevelRequirementsButton
 {
-	public void SetActions(Action onAction, Action onClose)
+	protected override bool IsSet(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return requirements.IsVip();
 	}
 
-	public void Sync(LevelConfigAbstract level)
+	protected override string GetText(LevelRequirements requirements)
 	{
-		throw new NotImplementedException();
+		return Localization.Get("vipPanelDescr");
+	}
+
+	protected override void Act()
+	{
+		Payments.Purchase(PurchaseKind.premium_account);
+		onAction();
 	}
 }

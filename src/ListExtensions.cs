@@ -1,10 +1,9 @@
-using System;
 using System.Collections.Generic;
 
 public static class ListExtensions
 {
 	public static bool IsEmpty<T>(this List<T> list)
 	{
-		throw new NotImplementedException();
+		return list.Count == 0;
 	}
 }

@@ -64,4 +64,5 @@ public enum PopupKind
 	SmallItemPopup,
 	WaitingForSharePopup,
 	WaitingRubyPopup,
+	SpecialOfferPopup,
 }

@@ -1,11 +1,14 @@
-using System;
-
 public class ScreenManager
 {
 	public event OnScreenSizeChange onScreenSizeChanged;
 
+	public float height = 768f;
+
 	public void ResizeScreen()
 	{
-		throw new NotImplementedException();
+		if (onScreenSizeChanged != null)
+		{
+			onScreenSizeChanged();
+		}
 	}
 }

@@ -38,6 +38,13 @@ public class SmallItemPopup : IngamePopup {
             if (PopupName != null) {
                 NGUITools.SetActive(PopupName.gameObject, false);
             }
+        } else {
+            if (HeaderPanel != null) {
+                NGUITools.SetActive(HeaderPanel.gameObject, true);
+            }
+            if (PopupName != null) {
+                NGUITools.SetActive(PopupName.gameObject, true);
+            }
         }
 
         if (PopupName != null) {
@@ -50,6 +57,7 @@ public class SmallItemPopup : IngamePopup {
 
         if (ConfirmButton != null) {
             if (!string.IsNullOrEmpty(confirmLabel) && confirmAction != null) {
+                NGUITools.SetActive(ConfirmButton.gameObject, true);
                 ConfirmLabel.text = confirmLabel;
                 // EventDelegate.Set replaces earlier handlers, so a reused popup never keeps a
                 // previous item's action; Cancel runs before the action.

@@ -25,7 +25,6 @@ public class SpecialOfferPopup : IngamePopup {
         }
         if (PopupExists()) {
             var specialOfferPopup = PrefabLibrary.GetPreloadedPopup(typeof(SpecialOfferPopup)) as SpecialOfferPopup;
-            specialOfferPopup.Init(image, onBuyEvent, getUpdatedTimer);
             // onClose is wrapped so the showing flag resets whatever callback the caller passes.
             specialOfferPopup.onClose = () => {
                 showing = false;
@@ -34,6 +33,7 @@ public class SpecialOfferPopup : IngamePopup {
                 }
             };
             showing = true;
+            specialOfferPopup.Init(image, onBuyEvent, getUpdatedTimer);
         } else {
             Debug.Log("SpecialOfferPopup not found!");
         }

@@ -1,10 +1,12 @@
-using System;
 using UnityEngine;
 
+/// <summary>
+/// A number shown by the label on the same object.
+/// </summary>
 public class TextLabel : MonoBehaviour
 {
 	public void SetText(int value)
 	{
-		throw new NotImplementedException();
+		GetComponent<UILabel>().text = value.ToString();
 	}
 }

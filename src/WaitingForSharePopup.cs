@@ -1,4 +1,9 @@
 public class WaitingForSharePopup : IngamePopup
 {
 	public static WaitingForSharePopup popup;
+
+	protected override void ManualAwake()
+	{
+		popup = this;
+	}
 }
