@@ -127,7 +127,13 @@ namespace UnityEngine
 
 		public static string deviceUniqueIdentifier
 		{
-			get { return Environment.MachineName.GetHashCode().ToString("x8"); }
+			get
+			{
+				uint hash = 2166136261;
+				foreach (char c in Environment.MachineName)
+					hash = (hash ^ c) * 16777619;
+				return hash.ToString("x8");
+			}
 		}
 
 		public static string operatingSystem

@@ -9,6 +9,16 @@ using UnityEngine;
 /// </summary>
 internal static class TestGame
 {
+	/// <summary>The server stand-in listens at a free port of this machine, so a test run beside
+	/// the example does not meet a busy port.</summary>
+	static TestGame()
+	{
+		var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		probe.Start();
+		The.config.lobbyServerAddress = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/";
+		probe.Stop();
+	}
+
 	/// <summary>A fresh start from the Loader scene, with no saved prefs.</summary>
 	internal static void Start(bool withServer = true)
 	{
