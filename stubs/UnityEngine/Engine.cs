@@ -226,10 +226,13 @@ namespace UnityEngine
 		}
 
 		/// <summary>The scene tree, one object a line, with its active state and what its widgets and
-		/// renderers show; the children of an inactive object are left out.</summary>
+		/// renderers show; the children of an inactive object are left out. One object's tree starts
+		/// with its position.</summary>
 		public static string Describe(GameObject root = null)
 		{
 			var text = new StringBuilder();
+			if (root != null)
+				text.Append("at ").Append(root.transform.localPosition).AppendLine();
 			foreach (GameObject go in root != null ? new[] { root } : roots.ToArray())
 				Describe(go, string.Empty, text);
 			return text.ToString();
