@@ -12,8 +12,7 @@ internal static class EditorScene
 		new GameObject("Camera").AddComponent<Camera>();
 		var editor = new GameObject("Editor").AddComponent<EditorSolitaire>();
 		editor.board = new GameObject("EditorBoard");
-		// EditorBoard is internal to the game's assembly.
-		editor.board.AddComponent(typeof(EditorSolitaire).Assembly.GetType("EditorBoard"));
+		editor.board.AddComponent<EditorBoard>();
 		editor.deck = new GameObject("Deck");
 	}
 }
