@@ -1,20 +1,4 @@
-// Stand-in for Unity's standard-assets water: only the members the game calls. It records the tile
-// and the camera of the last render, which the host's show command prints.
-using UnityEngine;
-
-public class WaterBase : MonoBehaviour
+// Stand-in for Unity's standard-assets water: only the member the game calls, in WaterTileListener.
+public class WaterBase : WaterTileListener
 {
-	private Transform tile;
-	private Camera currentCamera;
-
-	public void WaterTileBeingRendered(Transform tr, Camera currentCam)
-	{
-		tile = tr;
-		currentCamera = currentCam;
-	}
-
-	internal override string Describe()
-	{
-		return tile == null ? null : "tile=" + tile.name + " camera=" + (currentCamera != null ? currentCamera.name : "none");
-	}
 }
