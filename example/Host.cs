@@ -43,7 +43,7 @@ public static class Host
 		}
 		if (command == "popup" && words.Length > 1)
 		{
-			GuiBase.ShowPopup((PopupKind)Enum.Parse(typeof(PopupKind), words[1]));
+			ShowPopup(words[1]);
 			Engine.Frame();
 			return true;
 		}
@@ -93,6 +93,38 @@ public static class Host
 				break;
 		}
 		return true;
+	}
+
+	/// <summary>Opens a popup that nothing in the game opens, through its own ShowPopup, with values
+	/// made up here: the offer's image and 30 s timer, the campaign and the browser's name.</summary>
+	private static void ShowPopup(string name)
+	{
+		switch (name)
+		{
+			case "CampaignUnlockPopup":
+				CampaignUnlockPopup.ShowPopup(Campaign.FirstCampaign, null, null, true);
+				break;
+			case "BuyGoldBigScreenNew":
+				BuyGoldBigScreenNew.ShowPopup();
+				break;
+			case "PopupBlockedPopup":
+				PopupBlockedPopup.ShowPopup(Application.platform.ToString());
+				break;
+			case "ReportBugPopup":
+				ReportBugPopup.ShowPopup();
+				break;
+			case "WaitingForSharePopup":
+				PrefabLibrary.GetPreloadedPopup(typeof(WaitingForSharePopup)).StartAnimation();
+				break;
+			case "SpecialOfferPopup":
+				float offerEnd = Time.time + 30f;
+				SpecialOfferPopup.ShowPopup(new Texture2D(256, 256), delegate { Payments.Purchase(PurchaseKind.limited_offer_n1); },
+					delegate { return offerEnd - Time.time; });
+				break;
+			default:
+				Console.WriteLine("No popup " + name);
+				break;
+		}
 	}
 
 	/// <summary>Saves the prefs, as the player does on quitting.</summary>

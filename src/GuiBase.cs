@@ -3,7 +3,6 @@ using UnityEngine;
 public static class GuiBase
 {
 	private const float DesignHeight = 768f;
-	private const float SpecialOfferSeconds = 30f;
 
 	public static ScreenManager screenManager = new ScreenManager();
 	public static float resizeKoef = 1f;
@@ -22,46 +21,8 @@ public static class GuiBase
 	{
 		switch (kind)
 		{
-			case PopupKind.CampaignUnlockPopup:
-				CampaignLevelIndex maxLevel = ProgressLogic.GetMaxUnlockedLevelAndCampaign();
-				CampaignUnlockPopup.ShowPopup(maxLevel != null ? maxLevel.campaign : Campaign.FirstCampaign, null, null, true);
-				break;
-			case PopupKind.BuyGoldBigScreenNew:
-				BuyGoldBigScreenNew.ShowPopup();
-				break;
-			case PopupKind.LoginPopup:
-				LoginPopup.ShowPopup(null);
-				break;
-			case PopupKind.GiftSentPopup:
-				GiftSentPopup.ShowPopup(null);
-				break;
-			case PopupKind.MultipleGiftSentPopup:
-				MultipleGiftSentPopup.ShowPopup(null);
-				break;
 			case PopupKind.BuyScreenNew:
 				BuyScreenNew.ShowPopup();
-				break;
-			case PopupKind.InviteFriendsPopup:
-				InviteFriendsPopup.ShowPopup();
-				break;
-			case PopupKind.PopupBlockedPopup:
-				PopupBlockedPopup.ShowPopup(Application.platform.ToString());
-				break;
-			case PopupKind.ReportBugPopup:
-				ReportBugPopup.ShowPopup();
-				break;
-			case PopupKind.SmallItemPopup:
-				SmallItemPopup.ShowPopup(IconsHelper.Get(Icons.Ruby, IconSize.Normal), Localization.Get("RubiesHeader"),
-					string.Format(Localization.Get("RubiesDescr"), Wealth.Get(WealthType.RUBIES)),
-					Localization.Get("BuyRubies"), delegate { BuyScreenNew.ShowPopup(); });
-				break;
-			case PopupKind.WaitingForSharePopup:
-				PrefabLibrary.GetPreloadedPopup(typeof(WaitingForSharePopup)).StartAnimation();
-				break;
-			case PopupKind.SpecialOfferPopup:
-				float offerEnd = Time.time + SpecialOfferSeconds;
-				SpecialOfferPopup.ShowPopup(new Texture2D(256, 256), delegate { Payments.Purchase(PurchaseKind.limited_offer_n1); },
-					delegate { return offerEnd - Time.time; });
 				break;
 			default:
 				Debug.LogError("Failed to show popup: " + kind);

@@ -64,5 +64,4 @@ public enum PopupKind
 	SmallItemPopup,
 	WaitingForSharePopup,
 	WaitingRubyPopup,
-	SpecialOfferPopup,
 }

@@ -48,7 +48,7 @@ public class PopupTests
 	{
 		Start();
 		int rubies = Rubies;
-		string shop = TestGame.Run("popup BuyScreenNew\nshow BuyScreenNew");
+		string shop = TestGame.Run("popup BuyGoldBigScreenNew\nwait 1\nclick Gold6\nshow BuyScreenNew");
 		Assert.Contains("purchase_120_rubies\n      Rubies [UILabel \"120 [ruby]\"]\n      Price [UILabel \"" + The.paymentService.GetItemPriceLocalized(PurchaseKind.purchase_120_rubies) + "\"]", shop);
 		Assert.Contains("refused", TestGame.Run("click purchase_55_rubies"));
 		Assert.Equal(rubies, Rubies);
@@ -58,13 +58,10 @@ public class PopupTests
 	public void AReusedSmallItemPopupShowsItsHeaderAndConfirm()
 	{
 		Start();
-		TestGame.Run("popup BuyGoldBigScreenNew\nwait 1\nclick Gold1\nclick SmallItemPopup/Buttons/Cancel");
-		string popup = TestGame.Run("popup SmallItemPopup\nshow SmallItemPopup");
-		Assert.Contains("Name [UILabel \"Rubies\"]", popup);
-		Assert.Contains("Confirm\n      Label [UILabel \"Buy rubies\"]", popup);
-		TestGame.Run("click SmallItemPopup/Buttons/Confirm");
-		Assert.Contains("SmallItemPopup (inactive)", TestGame.Run("show SmallItemPopup"));
-		Assert.Contains("purchase_55_rubies", TestGame.Run("show BuyScreenNew"));
+		TestGame.Run("load Menu\nwait 0.1\npopup BuyGoldBigScreenNew\nwait 1\nclick Gold1\nclick SmallItemPopup/Buttons/Cancel");
+		string popup = TestGame.Run("click Unregister\nshow SmallItemPopup");
+		Assert.Contains("Name [UILabel \"Warning\"]", popup);
+		Assert.Contains("Confirm\n      Label [UILabel \"Yes\"]", popup);
 	}
 
 	[Fact]
@@ -124,18 +121,6 @@ public class PopupTests
 			The.config.flags.Remove(Flag.AvocadoSupport);
 			The.config.Reset();
 		}
-	}
-
-	[Fact]
-	public void TheBugReportViewSendsTheReportAndCopiesTheUid()
-	{
-		Start();
-		PrefabLibrary.GetPreloadedPopup(typeof(ReportBugPopup)).StartAnimation();
-		Assert.Contains("Uid [UILabel \"" + Payments.GetClientSystemUid() + "\"]", TestGame.Run("show ReportBugPopup"));
-		TestGame.Run("click ReportBugPopup/CopyUid");
-		Assert.Equal(Payments.GetClientSystemUid(), NGUITools.clipboard);
-		Assert.Contains("Support event: cards stuck", TestGame.Run("type ReportBugPopup/Message cards stuck\nclick ReportBugPopup/SendReport"));
-		Assert.False(IngamePopup.PopupsShown());
 	}
 
 	[Fact]

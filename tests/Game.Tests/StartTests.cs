@@ -41,14 +41,4 @@ public class StartTests
 		TestGame.Run("activate LogoScene\nwait 2");
 		Assert.Null(Engine.Find("LogoScene/Logo").GetComponent<UITexture>().mainTexture);
 	}
-
-	[Fact]
-	public void ARealMoneyPurchaseIsRefused()
-	{
-		TestGame.Start();
-		TestGame.Run("wait 1");
-		string output = TestGame.Run("popup BuyScreenNew\nclick purchase_55_rubies");
-		Assert.Contains("Purchase of purchase_55_rubies refused", output);
-		Assert.Equal(The.rubySetup.StartingRubies(), Wealth.Get(WealthType.RUBIES));
-	}
 }
