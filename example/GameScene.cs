@@ -37,19 +37,10 @@ internal static class GameScene
 			time.AddComponent<PassedTimeCountDown>().timePanel = time.AddComponent<TimePanel>();
 		}
 		GameObject goals = Child(game, "Goals");
-		if (level.needScores)
-		{
-			Goal<ScoresWinCheck>(goals, "Score", "goalScore", level.TargetScore);
-		}
-		if (level.NeedCardsInRow > 0)
-		{
-			var check = Goal<CardsInRowWinCheck>(goals, "CardsInRow", "goalCardsInRow", level.NeedCardsInRow);
-			check.Remaining = Child(check.gameObject, "Remaining").AddComponent<UILabel>();
-		}
-		if (level.needRemainingBoardCards > 0)
-		{
-			Goal<NeedRemainingBoardCardsCheck>(goals, "RemainingCards", "goalRemainingCards", level.needRemainingBoardCards);
-		}
+		Goal<ScoresWinCheck>(goals, "Score", "goalScore");
+		var cardsInRow = Goal<CardsInRowWinCheck>(goals, "CardsInRow", "goalCardsInRow");
+		cardsInRow.Remaining = Child(cardsInRow.gameObject, "Remaining").AddComponent<UILabel>();
+		Goal<NeedRemainingBoardCardsCheck>(goals, "RemainingCards", "goalRemainingCards");
 		GameObject boosters = Child(game, "Boosters");
 		foreach (SpellKind spell in new[] { SpellKind.Joker, SpellKind.RemoveAllMummy })
 		{
@@ -68,10 +59,10 @@ internal static class GameScene
 		return go;
 	}
 
-	private static T Goal<T>(GameObject goals, string name, string caption, int value) where T : WinCheck
+	private static T Goal<T>(GameObject goals, string name, string caption) where T : WinCheck
 	{
 		GameObject goal = Child(goals, name);
-		goal.AddComponent<UILabel>().text = string.Format(Localization.Get(caption), value);
+		goal.AddComponent<UILabel>().text = Localization.Get(caption);
 		var check = goal.AddComponent<T>();
 		check.completed = Child(goal, "Completed");
 		check.notCompleted = Child(goal, "NotCompleted");

@@ -36,7 +36,6 @@ public class GameLogic : GameLogicAbstract
 	public int score;
 	public int currentCardsInRow;
 	public int maxCardsInRow;
-	public int moves;
 
 	public float TimeLimit;
 	public float passedTime;
@@ -89,6 +88,11 @@ public class GameLogic : GameLogicAbstract
 		}
 		totalCards = level.board.Count + level.deck.Count;
 		checks = GetComponentsInChildren<WinCheck>();
+		foreach (WinCheck check in checks)
+		{
+			NGUITools.SetActive(check.gameObject, check.IsSet());
+		}
+		checks = Array.FindAll(checks, check => check.IsSet());
 		SoundUtils.PlaySound(SoundFxManager.instance.startGame);
 		CreateDeckCard();
 		AfterMove();
@@ -118,7 +122,6 @@ public class GameLogic : GameLogicAbstract
 			return;
 		}
 		currentCardsInRow = 0;
-		moves++;
 		SoundUtils.PlaySound(SoundFxManager.instance.moveFromDeckToTop);
 		CreateDeckCard();
 		foreach (CardObject card in boardCards)
@@ -241,7 +244,6 @@ public class GameLogic : GameLogicAbstract
 	{
 		currentCardsInRow++;
 		maxCardsInRow = Math.Max(maxCardsInRow, currentCardsInRow);
-		moves++;
 		SoundUtils.PlaySound(SoundFxManager.instance.takeCard);
 		foreach (CardObject card in boardCards)
 		{
