@@ -5,7 +5,6 @@ using UnityEngine;
 internal static class WorldMapScene
 {
 	private static readonly Campaign[] campaigns = { Campaign.FirstCampaign, Campaign.SecondCampaign };
-	private static readonly int[] levelCounts = { 4, 2 };
 
 	internal static void Build()
 	{
@@ -15,7 +14,7 @@ internal static class WorldMapScene
 		int number = 0;
 		for (int i = 0; i < campaigns.Length; i++)
 		{
-			for (int index = 1; index <= levelCounts[i]; index++)
+			for (int index = 1; index <= The.campaigns.GetLevelCount(campaigns[i]); index++)
 			{
 				GameObject go = NGUITools.AddChild(map, prefab);
 				go.name = "LevelButton" + (int)campaigns[i] + "-" + index;
