@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class EditorSolitaire : MonoBehaviour
 {
-	internal BrushKind brush;
+	[SerializeField] internal BrushKind brush;
 	public ValueKind createValue;
 	/// <summary>
 	/// The vine colour the Green and Lians brushes give.

@@ -27,12 +27,6 @@ public class ScenesLogic
 		Load(Scenes.Game);
 	}
 
-	public void LoadEditor(LevelConfigAbstract level)
-	{
-		The.levelAbstract = level;
-		Load(Scenes.Editor);
-	}
-
 	/// <summary>
 	/// Opens the first level, in level number order, that is not completed; the world map when every
 	/// level is.

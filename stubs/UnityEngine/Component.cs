@@ -79,11 +79,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName, null));
 		}
 
-		public void StopAllCoroutines()
-		{
-			Engine.StopCoroutines(this);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			Engine.Invoke(this, methodName, time);

@@ -31,8 +31,6 @@ namespace UnityEngine
 		/// <summary>Where PlayerPrefs are kept between runs; null keeps them in memory only.</summary>
 		public static string PrefsPath;
 		public static NetworkReachability InternetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		/// <summary>Exceptions thrown by scripts; the engine logs them and goes on, as Unity does.</summary>
-		public static readonly List<Exception> Exceptions = new List<Exception>();
 
 		internal static readonly List<GameObject> roots = new List<GameObject>();
 		internal static bool loading;
@@ -96,7 +94,6 @@ namespace UnityEngine
 			coroutines.Clear();
 			invocations.Clear();
 			destroyQueue.Clear();
-			Exceptions.Clear();
 			pendingScene = null;
 			frameCount = 0;
 			Time.time = 0f;
@@ -391,7 +388,6 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Exceptions.Add(e.InnerException);
 				Debug.LogError(e.InnerException);
 				return null;
 			}
@@ -422,7 +418,6 @@ namespace UnityEngine
 			}
 			catch (Exception e)
 			{
-				Exceptions.Add(e);
 				Debug.LogError(e);
 				moved = false;
 			}

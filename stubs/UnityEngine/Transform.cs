@@ -64,11 +64,6 @@ namespace UnityEngine
 				Engine.roots.Add(gameObject);
 		}
 
-		public Transform GetChild(int index)
-		{
-			return children[index];
-		}
-
 		/// <summary>Finds a descendant by a path of child names separated by '/'.</summary>
 		public Transform Find(string n)
 		{

@@ -39,11 +39,6 @@ namespace UnityEngine
 
 		public string error { get; private set; }
 
-		public bool isDone
-		{
-			get { return true; }
-		}
-
 		public string text
 		{
 			get { return bytes == null ? string.Empty : System.Text.Encoding.UTF8.GetString(bytes); }
