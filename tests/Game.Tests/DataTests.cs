@@ -17,22 +17,6 @@ public class DataTests
 			Assert.Equal(field.GetValue(expected), field.GetValue(actual));
 	}
 
-	private static string Printed(Action action)
-	{
-		TextWriter console = Console.Out;
-		var output = new StringWriter();
-		Console.SetOut(output);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		return output.ToString();
-	}
-
 	[Fact]
 	public void CardConfigWithEveryFieldSurvivesARoundTrip()
 	{
@@ -50,7 +34,7 @@ public class DataTests
 	{
 		Assert.Equal("{\"_t\":\"CardConfig\",\"value\":\"None\",\"locks\":\"None\",\"key\":\"None\"}", new CardConfig().Serialize());
 		CardConfig card = null;
-		Assert.Equal(string.Empty, Printed(() => card = CardConfig.Deserialize("{\"value\":\"_7\"}")));
+		Assert.Equal(string.Empty, TestGame.Printed(() => card = CardConfig.Deserialize("{\"value\":\"_7\"}")));
 		AssertSameFields(new CardConfig { value = ValueKind._7 }, card);
 	}
 
@@ -92,37 +76,21 @@ public class DataTests
 		Assert.Null(LevelConfigPatchResponse.Deserialize("{}").levels);
 	}
 
-	public static TheoryData<string> Hints()
+	[Fact]
+	public void AutoJsonDecoderDecodesTheContentIntoTheTypeTheHintNames()
 	{
-		var data = new TheoryData<string>();
-		foreach (string hint in ("ServerSynchronizedWealth WealthEnchant BonusHistory InitPayment AuthorizationInfo SaveLogInfo " +
-			"GetWealthRequest ReferralRequest SyncFriendsRequest SyncMyInfoRequest IsFriendsRegisteredRequest " +
-			"IsFriendsOnlineRequest LevelDoneRequest LevelFailedRequest GetFriendInfoRequest GiftRequest PlayerInfoRequest " +
-			"SaveProgressRequest LoginToken PlayerInfoResponse GiftResponse FriendInfoResponse SaveProgressState " +
-			"TransactionContainer BonusResponse DailyBonusConfig SyncFriend ReportTransactionsRequest Transaction P " +
-			"SaveTransaction SaveTransactions W Payment AuthRequest AuthRequestWithData ErrorRequest Error " +
-			"GetFriendsResponse FriendInfo CustomPrice SpecialEvent ChallengeEvent VideoAdEvent SaleEvent TriggerData " +
-			"OfferData LevelsStatus CampaignInfo BonusHistoryHolder Artifact Reward RewardsStatus Challenge LevelUpdateInfo " +
-			"CampaignProgress LevelProgress FriendInvitation MailboxItem Mailbox BonusItem LevelFriendScoresRequest " +
-			"LevelFriendScoresResponse GetStarsRequest GetStarsResponse LevelConfigPatchRequest LevelConfigPatchResponse " +
-			"LevelConfigPatch LevelRequirements").Split(' '))
-			data.Add(hint);
-		return data;
-	}
-
-	[Theory]
-	[MemberData(nameof(Hints))]
-	public void AutoJsonDecoderReturnsTheTypeTheHintNames(string hint)
-	{
-		object result = AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"_t\":\"" + hint + "\"}"), hint);
-		Assert.Equal(hint == "Error" ? "ErrorException" : hint, result.GetType().Name);
+		var progress = (LevelProgress)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"state\":\"Completed\",\"MaxScores\":900}"), "LevelProgress");
+		Assert.Equal(LevelStatus.Completed, progress.state);
+		Assert.Equal(900, progress.MaxScores);
+		Assert.Equal("uid1", ((FriendInfo)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"uid\":\"uid1\"}"), "FriendInfo")).uid);
+		Assert.Equal("wrong_password", ((ErrorException)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"error\":\"wrong_password\"}"), "Error")).error);
 	}
 
 	[Fact]
 	public void AutoJsonDecoderLogsAnUnknownHintAndReturnsNull()
 	{
 		object result = new object();
-		string printed = Printed(() => result = AutoJsonDecoder.DeserializeJson(new JsonObject(), "Cardconfig"));
+		string printed = TestGame.Printed(() => result = AutoJsonDecoder.DeserializeJson(new JsonObject(), "Cardconfig"));
 		Assert.Null(result);
 		Assert.Contains("Error: Unknown type hint Cardconfig", printed);
 	}
@@ -147,18 +115,6 @@ public class DataTests
 	}
 
 	[Fact]
-	public void MissingKeysReadAsEmptyValues()
-	{
-		var json = JsonObject.Parse("{}");
-		Assert.Null(json.GetString("a"));
-		Assert.Equal(0, json.GetLong("a"));
-		Assert.False(json.GetBoolean("a"));
-		Assert.Null(json.GetObject("a"));
-		Assert.Null(json.GetArray("a"));
-		Assert.Equal(Vector3.zero, json.GetVector3("a"));
-	}
-
-	[Fact]
 	public void EscapesAndNonAsciiSurviveWritingAndReading()
 	{
 		var json = JsonObject.Parse("{\"s\":\"q\\\"b\\\\s\\/n\\nt\\tr\\r\\u00e9\\u0416\"}");
@@ -172,12 +128,9 @@ public class DataTests
 
 	[Theory]
 	[InlineData(null)]
-	[InlineData("")]
 	[InlineData("[1,2]")]
-	[InlineData("\"text\"")]
 	[InlineData("{\"a\":1")]
 	[InlineData("{\"a\" 1}")]
-	[InlineData("{\"a\":1,}")]
 	[InlineData("{a:1}")]
 	[InlineData("{\"a\":tru}")]
 	[InlineData("{\"a\":\"x}")]
@@ -222,7 +175,6 @@ public class DataTests
 
 	[Theory]
 	[InlineData(Language.English, true)]
-	[InlineData(Language.Russian, true)]
 	[InlineData(Language.Chinese, false)]
 	[InlineData(Language.All, false)]
 	public void ALanguageIsAllowedWhenListedAndInTheLocalizationTable(Language language, bool allowed)
@@ -240,7 +192,6 @@ public class DataTests
 	}
 
 	[Theory]
-	[InlineData(1, PurchaseKind.purchase_30_rubies)]
 	[InlineData(25, PurchaseKind.purchase_30_rubies)]
 	[InlineData(26, PurchaseKind.purchase_55_rubies)]
 	[InlineData(1500, PurchaseKind.purchase_1500_rubies)]

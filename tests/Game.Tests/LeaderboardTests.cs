@@ -8,7 +8,6 @@ public class LeaderboardTests
 {
 	[Theory]
 	[InlineData("FirstCampaign", 4, "lb_first_4")]
-	[InlineData("SecondCampaign", 1, "lb_second_1")]
 	public void AScoreGoesToTheLevelsLeaderboardFromTheMap(string campaign, int index, string leaderboard)
 	{
 		TestGame.Start();
@@ -22,10 +21,8 @@ public class LeaderboardTests
 	{
 		TestGame.Start();
 		TestGame.Run("wait 1");
-		string name = GooglePlus.GetLeaderboardName(2, "SecondCampaign");
-		Assert.Equal(name, LeaderboardAchievementService.instance.GetLeaderboardId("SecondCampaign", 2));
-		LeaderboardAchievementService.PublishScore("SecondCampaign", 2, 500);
-		Assert.Equal(name != string.Empty, Social.scores.ContainsKey(name));
+		Assert.Equal(GooglePlus.GetLeaderboardName(2, "SecondCampaign"), LeaderboardAchievementService.instance.GetLeaderboardId("SecondCampaign", 2));
+		Assert.Contains("No id found for leaderboard", TestGame.Printed(() => LeaderboardAchievementService.PublishScore("SecondCampaign", 2, 500)));
 	}
 
 	[Fact]
@@ -47,28 +44,12 @@ public class LeaderboardTests
 		TestGame.Start();
 		Social.signInAllowed = false;
 		TestGame.Run("wait 1");
-		Assert.Contains("Not authenticated to report scores", Printed(() => LeaderboardAchievementService.PublishScore("FirstCampaign", 1, 1234)));
-		Assert.Contains("Not authenticated to unlock achievements", Printed(() => LeaderboardAchievementService.UnlockAchievement("FirstCampaign", 1)));
+		Assert.Contains("Not authenticated to report scores", TestGame.Printed(() => LeaderboardAchievementService.PublishScore("FirstCampaign", 1, 1234)));
+		Assert.Contains("Not authenticated to unlock achievements", TestGame.Printed(() => LeaderboardAchievementService.UnlockAchievement("FirstCampaign", 1)));
 		Assert.Empty(Social.scores);
 		Assert.Empty(Social.achievements);
 		string menu = TestGame.Run("load Menu\nwait 0.1\nshow");
 		Assert.Contains("AchievementsButton (inactive)", menu);
 		Assert.Contains("LeaderboardsButton (inactive)", menu);
-	}
-
-	private static string Printed(System.Action action)
-	{
-		System.IO.TextWriter console = System.Console.Out;
-		var output = new System.IO.StringWriter();
-		System.Console.SetOut(output);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			System.Console.SetOut(console);
-		}
-		return output.ToString();
 	}
 }

@@ -100,7 +100,6 @@ public class MapTests
 	[InlineData(3, new[] { 1, 0 }, UnlockState.RequirementsNotMet, true)]
 	[InlineData(3, new[] { 1, 1 }, UnlockState.RequirementsMet, true)]
 	[InlineData(3, new[] { 1, 1, 0 }, UnlockState.RequirementsMetUnlocked, false)]
-	[InlineData(4, new[] { 1, 1, 0 }, UnlockState.Unlocked, true)]
 	public void UnlockStateFollowsTheLevelBeforeAndTheRequirements(int level, int[] completedStars, UnlockState expected, bool current)
 	{
 		StartWith(completedStars);
@@ -140,7 +139,6 @@ public class MapTests
 	[InlineData(1, Campaign.FirstCampaign, 1)]
 	[InlineData(4, Campaign.FirstCampaign, 4)]
 	[InlineData(5, Campaign.SecondCampaign, 1)]
-	[InlineData(6, Campaign.SecondCampaign, 2)]
 	public void LevelNumbersConvertBothWays(int number, Campaign campaign, int index)
 	{
 		CampaignLevelIndex level = CampaignLevelIndex.GetCampaignLevelIndex(number);

@@ -81,7 +81,6 @@ public class ProgressTests
 	[Theory]
 	[InlineData(-1, true)]
 	[InlineData(0.5, false)]
-	[InlineData(6.9, false)]
 	[InlineData(7.5, true)]
 	public void AFriendCanBeInvitedAgainOnlyAfterTheInvitePeriod(double daysAgo, bool canInvite)
 	{

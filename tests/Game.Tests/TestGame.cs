@@ -30,13 +30,22 @@ internal static class TestGame
 	/// <summary>Runs host commands, one a line, and returns what the game printed.</summary>
 	internal static string Run(string commands)
 	{
+		return Printed(delegate
+		{
+			foreach (string line in commands.Split('\n'))
+				Host.Execute(line);
+		});
+	}
+
+	/// <summary>What the game printed while the action ran.</summary>
+	internal static string Printed(Action action)
+	{
 		TextWriter console = Console.Out;
 		var output = new StringWriter();
 		Console.SetOut(output);
 		try
 		{
-			foreach (string line in commands.Split('\n'))
-				Host.Execute(line);
+			action();
 		}
 		finally
 		{
