@@ -1,3 +1,5 @@
+// Stands in for the partners' login services as well: a login through Facebook or Google+ reaches
+// no partner, it only authorizes with the game server under that partner's name.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
