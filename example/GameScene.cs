@@ -42,7 +42,7 @@ internal static class GameScene
 		cardsInRow.Remaining = Child(cardsInRow.gameObject, "Remaining").AddComponent<UILabel>();
 		Goal<NeedRemainingBoardCardsCheck>(goals, "RemainingCards", "goalRemainingCards");
 		GameObject boosters = Child(game, "Boosters");
-		foreach (SpellKind spell in new[] { SpellKind.Joker, SpellKind.RemoveAllMummy })
+		foreach (SpellKind spell in new[] { SpellKind.Joker, SpellKind.RemoveAllMummy, SpellKind.ShowAllBoardCards, SpellKind.RemoveAllLians, SpellKind.OpenAllLocks, SpellKind.RemoveAllLeafs })
 		{
 			var booster = Child(boosters, spell.ToString()).AddComponent<BoosterButton>();
 			booster.spell = spell;

@@ -182,8 +182,59 @@ public class GameLogic : GameLogicAbstract
 	/// </summary>
 	public void CreateDeckCard()
 	{
+		PutOnTop(The.level.deck[deckIndex++]);
+	}
+
+	/// <summary>
+	/// A booster's spell: the Joker goes on top as one from the deck does; the others free, open or
+	/// turn up every board card they concern.
+	/// </summary>
+	public void CastSpell(SpellKind spell)
+	{
+		if (spell == SpellKind.Joker)
+		{
+			PutOnTop(ValueKind.Joker);
+		}
+		foreach (CardObject card in boardCards)
+		{
+			switch (spell)
+			{
+				case SpellKind.RemoveAllMummy:
+					card.UnlockMummy();
+					break;
+				case SpellKind.RemoveAllLians:
+					if (card.config.lians)
+					{
+						card.RemoveLiansRaw();
+					}
+					break;
+				case SpellKind.OpenAllLocks:
+					if (card.config.locks != LockColor.None)
+					{
+						card.UnlockLockRaw();
+					}
+					break;
+				case SpellKind.RemoveAllLeafs:
+					if (card.config.leafs > 0)
+					{
+						card.RemoveLeafs();
+					}
+					break;
+				case SpellKind.ShowAllBoardCards:
+					if (!card.config.visible)
+					{
+						card.Show();
+					}
+					break;
+			}
+		}
+		AfterMove();
+	}
+
+	private void PutOnTop(ValueKind value)
+	{
 		CardObject card = GamePrefabs.instance.CreateCard<DeckCard>(pile);
-		card.ManualStart(new CardConfig { value = The.level.deck[deckIndex++], visible = true, position = deck.transform.localPosition });
+		card.ManualStart(new CardConfig { value = value, visible = true, position = deck.transform.localPosition });
 		card.MoveToTop();
 	}
 

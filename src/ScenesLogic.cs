@@ -24,6 +24,7 @@ public class ScenesLogic
 	public void LoadGame(LevelConfigAbstract level)
 	{
 		The.levelAbstract = level;
+		The.gameKind = GameKind.Campaign;
 		Load(Scenes.Game);
 	}
 

@@ -112,4 +112,39 @@ public class PlayTests
 		Assert.Contains("  Count [UILabel \"5\"]", output);
 		Assert.Contains("Deck [UILabel \"2\"]", output);
 	}
+
+	[Theory]
+	[InlineData(SpellKind.Joker, "King 0", "Top [UILabel \"Joker\"]")]
+	[InlineData(SpellKind.RemoveAllMummy, "_7 0 'mummy':true; King 2", "_7 [")]
+	[InlineData(SpellKind.RemoveAllLians, "_7 0 'lians':true; _2 2 'green':true", "_7 [")]
+	[InlineData(SpellKind.OpenAllLocks, "_7 0 'locks':'_1'; King 2", "_7 [")]
+	[InlineData(SpellKind.RemoveAllLeafs, "_7 0 'leafs':2; King 2", "_7 [")]
+	[InlineData(SpellKind.ShowAllBoardCards, "_7 0 'visible':false; King 2", "_7 [")]
+	public void UsingABoosterSpendsOneAndCastsItsSpellOnTheBoard(SpellKind spell, string cards, string expected)
+	{
+		string output = Play(cards, "_6 _2 _3", "click " + (int)spell + "Booster" + spell + "|click SpellPopup/Use|show Game|click Deck");
+		Assert.Contains(expected, output);
+		Assert.Equal(The.spellSetup.GetInitialBoosters()[spell] - 1, GlobalLogic.GetBoosterCount(spell));
+		Assert.Contains("Deck [UILabel \"1\"]", output);
+	}
+
+	[Fact]
+	public void ABoosterAtZeroIsNotCast()
+	{
+		Play("_7 0 'mummy':true; King 2", "_6 _2", "");
+		The.progress.Boosters[SpellKind.RemoveAllMummy] = 0;
+		string output = TestGame.Run("click 200BoosterRemoveAllMummy\nclick SpellPopup/Use\nshow Game");
+		Assert.Contains("_7Mummy [", output);
+		Assert.Equal(0, GlobalLogic.GetBoosterCount(SpellKind.RemoveAllMummy));
+	}
+
+	[Fact]
+	public void TheJokerIsClosedOnTheFirstCampaignsFirstLevelAndOpenOnTheSeconds()
+	{
+		TestGame.Start();
+		string first = TestGame.Run("wait 3\nclick LevelButton1-1\nwait 1\nshow Boosters");
+		Assert.Contains("Joker\n    Icon (inactive)", first);
+		The.scenesLogic.LoadGame(The.campaigns.GetLevelByIndex(Campaign.SecondCampaign, 1, true));
+		Assert.Contains("102BoosterJoker", TestGame.Run("wait 1\nshow Boosters"));
+	}
 }

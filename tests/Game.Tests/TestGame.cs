@@ -24,6 +24,7 @@ internal static class TestGame
 	{
 		Engine.Reset();
 		Engine.PrefsPath = null;
+		The.gameKind = GameKind.Dev;
 		Host.Start(withServer);
 	}
 
