@@ -153,7 +153,7 @@ public class BoosterButton: MonoBehaviour
 
 
 
-	bool IsSpellAvailable(SpellKind spellKind)
+	internal static bool IsSpellAvailable(SpellKind spellKind)
 	{  
 		if (spellKind == SpellKind.None){return false;}
 		// Dev is checked before progress, so boosters show in Dev even with no progress loaded.

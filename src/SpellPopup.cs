@@ -22,13 +22,13 @@ public class SpellPopup : IngamePopup
 	}
 
 	/// <summary>
-	/// Spends one booster and casts its spell; with none left, or once the level has ended, does
-	/// nothing.
+	/// Spends one booster and casts its spell; for a closed spell, with none left, or once the level
+	/// has ended, does nothing.
 	/// </summary>
 	public void Use()
 	{
 		int boosters = GlobalLogic.GetBoosterCount(spell);
-		if (!GlobalLogic.CanCastNow(spell) || boosters <= 0)
+		if (!BoosterButton.IsSpellAvailable(spell) || !GlobalLogic.CanCastNow(spell) || boosters <= 0)
 		{
 			return;
 		}

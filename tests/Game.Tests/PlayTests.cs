@@ -142,8 +142,10 @@ public class PlayTests
 	public void TheJokerIsClosedOnTheFirstCampaignsFirstLevelAndOpenOnTheSeconds()
 	{
 		TestGame.Start();
-		string first = TestGame.Run("wait 3\nclick LevelButton1-1\nwait 1\nshow Boosters");
+		string first = TestGame.Run("wait 3\nclick LevelButton1-1\nwait 1\nshow Boosters\nclick Joker\nclick SpellPopup/Use\nshow Top");
 		Assert.Contains("Joker\n    Icon (inactive)", first);
+		Assert.Contains("Top [UILabel \"_6\"]", first);
+		Assert.Equal(The.spellSetup.GetInitialBoosters()[SpellKind.Joker], GlobalLogic.GetBoosterCount(SpellKind.Joker));
 		The.scenesLogic.LoadGame(The.campaigns.GetLevelByIndex(Campaign.SecondCampaign, 1, true));
 		Assert.Contains("102BoosterJoker", TestGame.Run("wait 1\nshow Boosters"));
 	}
