@@ -188,7 +188,18 @@ public abstract class AbstractPaymentService : MonoBehaviour
 				yield return StartCoroutine( auth.www.WaitForResponse() );
 				if ( auth.www.exception == null )
 				{
-					loginToken = WWWRequestEncoder.DecodeResponse<LoginToken>( auth, LoginToken.Deserialize );
+					ErrorException error = null;
+					try
+					{
+						loginToken = WWWRequestEncoder.DecodeResponse<LoginToken>( auth, LoginToken.Deserialize );
+					}
+					catch ( ErrorException ex )
+					{
+						error = ex;
+					}
+					// An error answer is handled as on the first attempt; a handled one ends the retries.
+					if ( error != null && RequestAuthCoroutineCheckError( request, error ) )
+						yield break;
 					if ( loginToken != null )
 					{
 						global::Auth.currentAuth = new AuthData( loginToken.loginToken );

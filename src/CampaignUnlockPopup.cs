@@ -91,6 +91,12 @@ public class CampaignUnlockPopup : IngamePopup
 
 		}
 
+		if (levelRequirements.IsRuby())
+		{
+			rubyPanelName.text = string.Format(Localization.Get("rubyPanelName"), Wealth.Get(WealthType.RUBIES), levelRequirements.GetRuby());
+			rubyPanelDescr.text = string.Format(Localization.Get("rubyPanelDescr"), levelRequirements.GetRuby());
+		}
+
 		if (levelRequirements.IsFriends())
 		{
 			friendsPanelName.text = string.Format(Localization.Get("friendsPanelName"), Friends.GetFriendsCount(), levelRequirements.GetFriends());

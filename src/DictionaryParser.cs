@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Parses "key,value" lines; a line with any other comma count, blank lines included, is logged and
-/// skipped.
+/// Parses "key,value" lines; a line with any other comma count, blank lines included, or with a key
+/// already read, is logged and skipped.
 /// </summary>
 public class DictionaryParser : MonoBehaviour
 {
@@ -27,7 +27,7 @@ public class DictionaryParser : MonoBehaviour
 		foreach(string s in result)
 		{
 			string[] values = s.Split(',');
-			if ( values.Length == 2 )
+			if ( values.Length == 2 && !dict.ContainsKey( values[0].Trim() ) )
 				dict.Add( values[0].Trim(), values[1].Trim() );
 			else
 				Debug.LogError( "Bad line:" + s );

@@ -65,6 +65,12 @@ public class GCMBridge : MonoBehaviour
 	public void AdvertisingIdFailed( string errorInfo )
 	{
 		StatisticCollector.Error( LogType.Error, errorInfo, string.Empty, true );
+		// The pending caller gets an empty id, as a simultaneous caller does, and a later call asks again.
+		if ( this.googleAdIdCallback != null )
+		{
+			this.googleAdIdCallback( string.Empty );
+			this.googleAdIdCallback = null;
+		}
 	}
 
 	// called from Java

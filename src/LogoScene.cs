@@ -28,11 +28,17 @@ public class LogoScene : Script
 		}
 	}
 
+	void OnDestroy()
+	{
+		if (GuiBase.screenManager != null) {
+			GuiBase.screenManager.onScreenSizeChanged -= ResizeScreen;
+		}
+	}
+
 	/// <summary>
 	/// The logo starts black so the first tween can fade it up to white.
 	/// </summary>
 	void Awake() {
-		NGUITools.SetActiveSelf(gameObject, false);
 		if (Auth.GetCurrentPartnerKind() != PartnerKind.Nopay) {
 			NGUITools.SetActiveSelf(gameObject, false);
 		}
@@ -78,6 +84,7 @@ public class LogoScene : Script
 		// skipped.
 		if (www.error != null) {
 			print(www.error);
+			www.Dispose();
 			if (fallbackTexture != null) {
 				SetTexture(fallbackTexture);
 			} else {

@@ -9,9 +9,9 @@ using System.Diagnostics.CodeAnalysis;
 public class PartnerSetup
 {
     /// <summary>
-    /// Holds one PartnerConfig per PartnerKind. It is filled only in the constructor, so any kind
-    /// passed to SetPartner must have an entry here. Flags not set in an entry keep PartnerConfig's
-    /// own defaults.
+    /// Holds one PartnerConfig per PartnerKind. It is filled only in the constructor; a kind passed
+    /// to SetPartner without an entry here takes the Unknown entry. Flags not set in an entry keep
+    /// PartnerConfig's own defaults.
     /// </summary>
     protected DictionaryFixed<PartnerKind, PartnerConfig> partners;
 
@@ -788,8 +788,8 @@ public class PartnerSetup
         // recognised.
         var partnerName = Utils.GetWebArgument("partner");
         PartnerKind partner;
-        // Each kind returned here reaches SetPartner through DetectPartnerKind, so it also needs
-        // an entry in the constructor's table.
+        // Each kind returned here reaches SetPartner through DetectPartnerKind; one without an
+        // entry in the constructor's table takes the Unknown entry.
         switch (partnerName)
         {
             case "inbox":
@@ -862,8 +862,8 @@ public class PartnerSetup
         if (Application.platform == RuntimePlatform.IPhonePlayer)
             return PartnerKind.AppStoreiOS;
 
-        // The other platform results land on entries that exist in the table. This kind is also
-        // passed straight to SetPartner, so it needs a table entry as well.
+        // This kind is passed straight to SetPartner, which gives it the Unknown entry, as the
+        // table has none for it.
         if (Application.platform == RuntimePlatform.WP8Player)
             return PartnerKind.WindowsPhone;
 
@@ -874,13 +874,13 @@ public class PartnerSetup
     }
 
     /// <summary>
-    /// Makes the given kind the active partner. The kind must have an entry in partners.
+    /// Makes the given kind the active partner, with its entry in partners, or the Unknown entry
+    /// when it has none.
     /// </summary>
     public void SetPartner(PartnerKind partner1)
     {
-        // Set before the lookup, so partner already holds the new kind even if the lookup on the
-        // next line fails.
         partner = partner1;
-        currentPartnerConfig = partners[partner1];
+        if (!partners.TryGetValue(partner1, out currentPartnerConfig))
+            currentPartnerConfig = partners[PartnerKind.Unknown];
     }
 }

@@ -106,8 +106,9 @@ public class ProjectConfig : MonoBehaviour
             levelCountDict.Add(pair.key, pair.value);
         }
 
-        // Throws if supportedPartners is null. The set is never cleared, so a Reset keeps partners
-        // added by an earlier Prepare.
+        // Throws if supportedPartners is null. The set is rebuilt, so a Reset drops partners no
+        // longer listed.
+        supportedPartnersSet.Clear();
         supportedPartners.ForEach(kind => supportedPartnersSet.Add(kind));
 
         // Partners enabled by the current partner config are added even when absent from

@@ -31,8 +31,8 @@ public class GetStarsResponse {
 		if (starsObj != null) {
 			result.stars = new Dictionary<Campaign, Dictionary<int, int>>();
 			foreach (var kvp in starsObj) {
-				// If the key is empty or does not parse as a Campaign, the entry is still kept
-				// under Campaign.None. Two such keys in one message throw on the Add below.
+				// An empty key is kept under Campaign.None; a key that does not parse as a Campaign
+				// is logged and skipped.
 				var campaign = Campaign.None;
 				try {
 					// Campaign keys can arrive with escaped non-ASCII characters, so they are
@@ -43,6 +43,7 @@ public class GetStarsResponse {
 					}
 				} catch (Exception e) {
 					Debug.LogError("Enum parse error " + e);					
+					continue;
 				}
 				var dictionary = new Dictionary<int, int>();
 				foreach (var kvp2 in kvp.Value.Obj) {

@@ -18,14 +18,17 @@ public class AuthTests
 	}
 
 	[Theory]
-	[InlineData("secret", true)]
-	[InlineData("wrong", false)]
-	public void AStoredLoginIsAuthorizedOnlyWithItsPassword(string password, bool authorized)
+	[InlineData("secret", true, true)]
+	[InlineData("wrong", false, true)]
+	[InlineData("wrong", false, false)]
+	public void AStoredLoginIsAuthorizedOnlyWithItsPassword(string password, bool authorized, bool serverAtStart)
 	{
-		TestGame.Start();
+		if (!serverAtStart)
+			TestGame.Run("server stop");
+		TestGame.Start(serverAtStart);
 		PlayerPrefs.SetString("login", "player");
 		PlayerPrefs.SetString("password", password);
-		string output = TestGame.Run("wait 1");
+		string output = TestGame.Run(serverAtStart ? "wait 1" : "wait 2\nserver start\nwait 60");
 		Assert.Equal(authorized, Auth.currentAuth != null);
 		Assert.Equal(authorized ? "player" : string.Empty, The.paymentService.GetClientId());
 		Assert.Equal(!authorized, output.Contains("OnLoginFailed LoginCredentialsWrong"));

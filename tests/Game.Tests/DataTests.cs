@@ -173,6 +173,22 @@ public class DataTests
 		}
 	}
 
+	[Fact]
+	public void APartnerTheBuildNamesWithoutItsOwnEntryStartsWithTheUnknownEntry()
+	{
+		GlobalSetup.projectConfig.partner = PartnerKind.Facebook;
+		try
+		{
+			var setup = new PartnerSetup();
+			Assert.Equal(PartnerKind.Facebook, setup.partner);
+			Assert.NotNull(setup.currentPartnerConfig);
+		}
+		finally
+		{
+			GlobalSetup.projectConfig.partner = PartnerKind.None;
+		}
+	}
+
 	[Theory]
 	[InlineData(Language.English, true)]
 	[InlineData(Language.Chinese, false)]

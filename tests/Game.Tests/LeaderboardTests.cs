@@ -17,6 +17,14 @@ public class LeaderboardTests
 	}
 
 	[Fact]
+	public void AMapLineWithAKeyAlreadyReadIsSkipped()
+	{
+		var map = DictionaryParser.Parse("LEAD_FIRSTCAMPAIGN4,lb_first_4\nLEAD_FIRSTCAMPAIGN4,lb_first_5\nLEAD_FIRSTCAMPAIGN5,lb_first_5");
+		Assert.Equal(2, map.Count);
+		Assert.Equal("lb_first_4", map["LEAD_FIRSTCAMPAIGN4"]);
+	}
+
+	[Fact]
 	public void ALevelMissingFromTheMapAsksGooglePlusForItsLeaderboard()
 	{
 		TestGame.Start();

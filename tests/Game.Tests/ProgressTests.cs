@@ -69,6 +69,8 @@ public class ProgressTests
 		ServerHost.Server.SetStars(GlobalSetup.deviceID, "FirstCampaign", 1, 3);
 		ServerHost.Server.SetStars(GlobalSetup.deviceID, "FirstCampaign", 2, 0);
 		ServerHost.Server.SetStars(GlobalSetup.deviceID, "FirstCampaign", 3, 3);
+		ServerHost.Server.SetStars(GlobalSetup.deviceID, "ThirteenthCampaign", 1, 3);
+		ServerHost.Server.SetStars(GlobalSetup.deviceID, "FourteenthCampaign", 1, 3);
 		StartWith("{\"SaveVersion\":1,\"ProgressByCampaign\":{\"FirstCampaign\":{\"levelProgress\":{" +
 			"\"1\":{\"state\":\"Completed\",\"MaxScores\":10},\"2\":{\"state\":\"Completed\",\"MaxScores\":1500}," +
 			"\"3\":{\"state\":\"Completed\",\"MaxScores\":10,\"stars\":1}}}}}");

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -23,9 +24,10 @@ public class StartTests
 	[Fact]
 	public void TheLogoFadesInHoldsFadesOutAndHidesOnlyTheFirstTime()
 	{
+		// The splash plays once a process; the tests share one, so this start is made its first.
+		typeof(LogoScene).GetField("shown", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		TestGame.Start();
-		Assert.Contains("LogoScene (inactive)", TestGame.Run("show LogoScene"));
-		TestGame.Run("activate LogoScene\nwait 0.5");
+		TestGame.Run("wait 0.5");
 		var logo = Engine.Find("LogoScene/Logo").GetComponent<UITexture>();
 		Assert.Equal("logo.jpg", logo.mainTexture.name);
 		Assert.InRange(logo.color.r, 0.1f, 0.9f);
