@@ -70,6 +70,10 @@ public class SpecialOfferPopup : IngamePopup {
 
         getTimerFunction = getUpdatedTimer;
         ReSyncTimer();
+        // With no time left ReSyncTimer has closed the popup, so it is not set up and started.
+        if (remainingTimer != null && GetTimerLeft() <= 0) {
+            return;
+        }
 
         // Kept transparent until a texture is applied; with a null image the popup closes without
         // animating.

@@ -48,10 +48,10 @@ public class GetStarsResponse {
 				var dictionary = new Dictionary<int, int>();
 				foreach (var kvp2 in kvp.Value.Obj) {
 					int levelIndex;
-					// Level keys may carry a leading '+'. If a key still fails to parse, TryParse
-					// leaves the index at 0, and a second unparsable key in the same campaign
-					// throws on Add.
-					int.TryParse(kvp2.Key.TrimStart('+'), out levelIndex);
+					// Level keys may carry a leading '+'. A key that still fails to parse is skipped.
+					if (!int.TryParse(kvp2.Key.TrimStart('+'), out levelIndex)) {
+						continue;
+					}
 					// The value is read as a long and narrowed to int, so a count outside the int
 					// range wraps.
 					var stars = (int)kvp2.Value.Long;

@@ -77,7 +77,7 @@ public class PopupTests
 	}
 
 	[Fact]
-	public void TheOfferResyncsFromItsTimerAndWithoutAnImageClosesAtOnce()
+	public void TheOfferResyncsFromItsTimerAndWithoutAnImageOrTimeClosesAtOnce()
 	{
 		Start();
 		float left = 10f;
@@ -90,6 +90,8 @@ public class PopupTests
 		Assert.False(IngamePopup.PopupsShown());
 
 		SpecialOfferPopup.ShowPopup(null, null, delegate { return left; });
+		Assert.False(IngamePopup.PopupsShown());
+		SpecialOfferPopup.ShowPopup(new Texture2D(1, 1), null, delegate { return 0f; });
 		Assert.False(IngamePopup.PopupsShown());
 		Assert.Contains("Timer [UILabel \"00:00:30\"]", TestGame.Run("popup SpecialOfferPopup\nshow SpecialOfferPopup"));
 		TestGame.Run("click SpecialOfferPopup/Close");
