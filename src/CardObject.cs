@@ -59,12 +59,12 @@ public class CardObject : MonoBehaviour
     /// Must run before any other call, since it sets animate, shadow and config. Range(0, 4) picks
     /// a sprite variant 0..3.
     /// </summary>
-    public virtual void ManualStart(CardConfig config1)
+    public virtual void ManualStart(CardConfig cardConfig)
     {
         animate = GetComponent<Animate>();
         shadow = transform.Find("Shadow").GetComponent<SpriteRenderer>();
         color = UnityEngine.Random.Range(0, 4);
-        config = config1;
+        config = cardConfig;
         // Lock colors index the prefab array at value minus one, so the highest valid value equals
         // the array length. Larger values are logged and clamped.
         if (config.locks > (LockColor)GamePrefabs.instance.locks.Length)
@@ -84,7 +84,7 @@ public class CardObject : MonoBehaviour
         Repaint();
     }
 
-    public void FlyFromdeckToBoard(float delay)
+    public void FlyFromDeckToBoard(float delay)
     {
         Vector3 targetPosition = GetTargetPosition();
         Vector3 deckPosition = The.gameLogic.deck.transform.localPosition;
@@ -162,11 +162,11 @@ public class CardObject : MonoBehaviour
         if (!gray)
         {
             gray = true;
-            foreach (var key in layers)
+            foreach (var layer in layers)
             {
-                if (key.Key != null)
+                if (layer.Key != null)
                 {
-                    key.Key.color = Color.gray;
+                    layer.Key.color = Color.gray;
                 }
             }
         }
@@ -177,11 +177,11 @@ public class CardObject : MonoBehaviour
         if (gray)
         {
             gray = false;
-            foreach (var key in layers)
+            foreach (var layer in layers)
             {
-                if (key.Key != null)
+                if (layer.Key != null)
                 {
-                    key.Key.color = Color.white;
+                    layer.Key.color = Color.white;
                 }
             }
         }
@@ -259,11 +259,11 @@ public class CardObject : MonoBehaviour
     /// </summary>
     private void UpdateLayers()
     {
-        foreach (var key in layers)
+        foreach (var layer in layers)
         {
-            if (key.Key != null)
+            if (layer.Key != null)
             {
-                key.Key.sortingOrder = Mathf.RoundToInt(key.Value);
+                layer.Key.sortingOrder = Mathf.RoundToInt(layer.Value);
             }
         }
         layers = new Dictionary<SpriteRenderer, int>();
@@ -323,11 +323,11 @@ public class CardObject : MonoBehaviour
         if (visibleValue != null || outside == null)
         {
             visibleValue = null;
-            foreach (var key in layers)
+            foreach (var layer in layers)
             {
-                if (key.Key != null)
+                if (layer.Key != null)
                 {
-                    key.Key.enabled = false;
+                    layer.Key.enabled = false;
                 }
             }
             outside = NGUITools.AddChild(gameObject, GamePrefabs.instance.outside);
@@ -342,11 +342,11 @@ public class CardObject : MonoBehaviour
         }
         if (visibleValue == null)
         {
-            foreach (var key in layers)
+            foreach (var layer in layers)
             {
-                if (key.Key != null)
+                if (layer.Key != null)
                 {
-                    key.Key.enabled = true;
+                    layer.Key.enabled = true;
                 }
             }
             Destroy(outside);
@@ -459,25 +459,25 @@ public class CardObject : MonoBehaviour
 
     private Quaternion GetCardRotation(Vector3 from, Vector3 to, float p)
     {
-        List<Vector3> rotate1 = new List<Vector3>
+        List<Vector3> downAngles = new List<Vector3>
         {
             new Vector3(-50, 0, 0),
             new Vector3(0, 0, 0),
             new Vector3(50, 0, 0)
         };
-        List<Vector3> rotate2 = new List<Vector3>
+        List<Vector3> upAngles = new List<Vector3>
         {
             new Vector3(+50, 0, 0),
             new Vector3(0, 0, 0),
             new Vector3(-50, 0, 0)
         };
-        List<Vector3> rotate3 = new List<Vector3>
+        List<Vector3> rightAngles = new List<Vector3>
         {
             new Vector3(0, -50, 0),
             new Vector3(0, 0, 0),
             new Vector3(0, 50, 0)
         };
-        List<Vector3> rotate4 = new List<Vector3>
+        List<Vector3> leftAngles = new List<Vector3>
         {
             new Vector3(0, 50, 0),
             new Vector3(0, 0, 0),
@@ -486,19 +486,19 @@ public class CardObject : MonoBehaviour
         List<Vector3> anglesList;
         if (from.y < to.y)
         {
-            anglesList = rotate2;
+            anglesList = upAngles;
         }
         else
         {
-            anglesList = rotate1;
+            anglesList = downAngles;
         }
         if (from.x < to.x)
         {
-            anglesList = rotate3;
+            anglesList = rightAngles;
         }
         else
         {
-            anglesList = rotate4;
+            anglesList = leftAngles;
         }
         int countAngles = anglesList.Count + 1;
         float countPs = 1.0f / countAngles;
@@ -515,8 +515,7 @@ public class CardObject : MonoBehaviour
         {
             secondAngles = anglesList[firstAngleIndex - 1];
         }
-        float lerpP = percent;
-        Vector3 euler = Vector3.Lerp(secondAngles, firstAngles, lerpP);
+        Vector3 euler = Vector3.Lerp(secondAngles, firstAngles, percent);
         return Quaternion.Euler(euler);
     }
 
@@ -594,11 +593,11 @@ public class CardObject : MonoBehaviour
             newOrder += 100;
         }
         transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, -newOrder / 10f);
-        foreach (var key in layers)
+        foreach (var layer in layers)
         {
-            if (key.Key != null)
+            if (layer.Key != null)
             {
-                key.Key.sortingOrder = Mathf.RoundToInt(key.Value + newOrder * 10f + 1);
+                layer.Key.sortingOrder = Mathf.RoundToInt(layer.Value + newOrder * 10f + 1);
             }
         }
     }
@@ -668,9 +667,9 @@ public class CardObject : MonoBehaviour
         Destroy(mummyObject);
     }
 
-    public void UnlockLock(LockColor color1)
+    public void UnlockLock(LockColor lockColor)
     {
-        if (config.locks == color1)
+        if (config.locks == lockColor)
         {
             UnlockLockRaw();
         }
