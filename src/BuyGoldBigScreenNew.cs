@@ -99,16 +99,16 @@ public class BuyGoldBigScreenNew : IngamePopup {
                 button.GetComponent<UIPanel>().alpha = 0;
                 NGUITools.SetActiveSelf(button.gameObject, true);
 
-                var tween = TweenPosition.Begin(button.gameObject, animTime, button.transform.localPosition);
+                var moveTween = TweenPosition.Begin(button.gameObject, animTime, button.transform.localPosition);
                 // Position tweens from the origin at z -10 to where the button sits in the layout.
-                tween.from = new Vector3(0, 0, -10);
-                tween.method = moveMethod;
-                tween.delay = delay * i;
+                moveTween.from = new Vector3(0, 0, -10);
+                moveTween.method = moveMethod;
+                moveTween.delay = delay * i;
 
-                var tween2 = TweenAlpha.Begin(button.gameObject, animTime, 1);
-                tween2.from = 0;
-                tween2.delay = delay * i;
-                lastTween = tween2;
+                var fadeTween = TweenAlpha.Begin(button.gameObject, animTime, 1);
+                fadeTween.from = 0;
+                fadeTween.delay = delay * i;
+                lastTween = fadeTween;
                 i++;
             }
             if (lastTween != null) {
