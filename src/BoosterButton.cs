@@ -129,7 +129,7 @@ public class BoosterButton: MonoBehaviour
 		// panel sprite and label text.
 		if (GetSpellCount() > 0)
 		{
-			CheckIfBosterZero();
+			CheckIfBoosterZero();
 			icon.spriteName = "Booster" + spell;
 			icon.MakePixelPerfect();
 			countPanel.spriteName = "CountPanelActive";
@@ -139,7 +139,7 @@ public class BoosterButton: MonoBehaviour
 		}
 		else
 		{
-			CheckIfBosterZero();
+			CheckIfBoosterZero();
 			icon.spriteName = "Booster" + spell;
 			icon.MakePixelPerfect();
 
@@ -195,13 +195,13 @@ public class BoosterButton: MonoBehaviour
 		}
 	}
 
-	void SetHighlightedState(bool newisHighlighted)
+	void SetHighlightedState(bool newIsHighlighted)
 	{
 		if (highlightedState != null)
 		{
-			if (isHighlighted != newisHighlighted)
+			if (isHighlighted != newIsHighlighted)
 			{
-				isHighlighted = newisHighlighted;
+				isHighlighted = newIsHighlighted;
 				NGUITools.SetActive(highlightedState.gameObject, isHighlighted);
 			}
 		}
@@ -235,7 +235,7 @@ public class BoosterButton: MonoBehaviour
 		}
 	}
 
-	public void CheckIfBosterZero()
+	public void CheckIfBoosterZero()
 	{
 		if (GetSpellCount() == 0)
 			countLabel.gameObject.SetActive(false);
