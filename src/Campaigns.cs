@@ -16,10 +16,10 @@ public class CampaignLevelIndex
    public int levelIndex;
 
 
-   private CampaignLevelIndex(Campaign newcampaign, int newlevelIndex)
+   private CampaignLevelIndex(Campaign newCampaign, int newLevelIndex)
    {
-       campaign = newcampaign;
-       levelIndex = newlevelIndex;
+       campaign = newCampaign;
+       levelIndex = newLevelIndex;
    }
 
     
@@ -136,11 +136,11 @@ public class CampaignLevelIndex
    /// From level 1, steps back to the last level of the previous campaign. Returns null when there
    /// is no earlier campaign.
    /// </summary>
-   public static CampaignLevelIndex GetPrevLevelIndex(Campaign newcampaign, int newlevelIndex)
+   public static CampaignLevelIndex GetPrevLevelIndex(Campaign newCampaign, int newLevelIndex)
    {
-       if (newlevelIndex == 1)
+       if (newLevelIndex == 1)
        {
-           Campaign prevCampaign = The.campaignSetup.GetPrevCampaign(newcampaign);
+           Campaign prevCampaign = The.campaignSetup.GetPrevCampaign(newCampaign);
            if (prevCampaign == Campaign.None)
            {
                return null;
@@ -150,7 +150,7 @@ public class CampaignLevelIndex
        }
        else
        {
-           return new CampaignLevelIndex(newcampaign, newlevelIndex - 1);
+           return new CampaignLevelIndex(newCampaign, newLevelIndex - 1);
        }
    }
    public static CampaignLevelIndex GetPrevLevelIndex(LevelConfigAbstract level)
@@ -178,12 +178,12 @@ public class CampaignLevelIndex
    }
 
    // ready to be used with mutliple choice of level designer
-   public static CampaignLevelIndex ConstructCorrectLevelIndex(Campaign newcampaign, int newlevelIndex)
+   public static CampaignLevelIndex ConstructCorrectLevelIndex(Campaign newCampaign, int newLevelIndex)
    {
-       Campaign campaign = newcampaign;
-       int levelIndex = newlevelIndex;
+       Campaign campaign = newCampaign;
+       int levelIndex = newLevelIndex;
 
-       if (newcampaign == Campaign.None && newlevelIndex == 0)
+       if (newCampaign == Campaign.None && newLevelIndex == 0)
        {
            return null;
        }
@@ -217,12 +217,12 @@ public class CampaignLevelIndex
     /// Same as ConstructCorrectLevelIndex, but clamps to the last level of the final campaign
     /// instead of returning null on overflow.
     /// </summary>
-    public static CampaignLevelIndex ConstructValidLevelIndex(Campaign newcampaign, int newlevelIndex)
+    public static CampaignLevelIndex ConstructValidLevelIndex(Campaign newCampaign, int newLevelIndex)
     {
-        Campaign campaign = newcampaign;
-        int levelIndex = newlevelIndex;
+        Campaign campaign = newCampaign;
+        int levelIndex = newLevelIndex;
 
-        if (newcampaign == Campaign.None && newlevelIndex == 0)
+        if (newCampaign == Campaign.None && newLevelIndex == 0)
         {
             return null;
         }
