@@ -11,7 +11,7 @@ public abstract class AbstractPaymentService : MonoBehaviour
 	private PurchaseKind[] rubiesForSell;
 	private PurchaseKind[] allRubies;
 	internal string playerName = string.Empty;
-	private bool loginCredintialsWrong;
+	private bool loginCredentialsWrong;
 
 	public virtual PartnerKind GetCurrentPartnerKind()
 	{
@@ -111,7 +111,7 @@ public abstract class AbstractPaymentService : MonoBehaviour
 		Debug.Log( "Auth was not null, continuing RequestAuthCoroutine" );
 		float startTime = Time.time;
 		yield return StartCoroutine( auth.www.WaitForResponse() );
-		float finishTime = Time.time - startTime;
+		float elapsedTime = Time.time - startTime;
 
 		LoginToken loginToken = null;
 		try
@@ -121,7 +121,7 @@ public abstract class AbstractPaymentService : MonoBehaviour
 
 			Debug.Log( "AUTH RESPONSE received" );
 			loginToken = WWWRequestEncoder.DecodeResponse<LoginToken>( auth, LoginToken.Deserialize );
-			Debug.LogWarning( Time.time + ": (" + finishTime + ") response received. DeviceID: " + GlobalSetup.deviceID );
+			Debug.LogWarning( Time.time + ": (" + elapsedTime + ") response received. DeviceID: " + GlobalSetup.deviceID );
 		}
 		catch ( ErrorException ex )
 		{
@@ -151,9 +151,9 @@ public abstract class AbstractPaymentService : MonoBehaviour
 
 			// The flag was set by an earlier rejected attempt, so this success still reports the
 			// login failure, and only once, instead of marking save data ready.
-			if ( loginCredintialsWrong )
+			if ( loginCredentialsWrong )
 			{
-				loginCredintialsWrong = false;
+				loginCredentialsWrong = false;
 				IntegrationCallbacks.OnLoginFailed( "LoginCredentialsWrong" );
 			}
 			else
@@ -248,7 +248,7 @@ public abstract class AbstractPaymentService : MonoBehaviour
 				request.password = string.Empty;
 				IntegrationCallbacks.OnLoginFailed.Invoke( ex.error );
 				if ( ex.error == "LoginCredentialsWrong" )
-					loginCredintialsWrong = true;
+					loginCredentialsWrong = true;
 				return true;
 
 			case "Signature is wrong":
