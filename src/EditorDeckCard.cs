@@ -4,16 +4,16 @@ public class EditorDeckCard : CardObject
 {
     private int index;
 
-    public void ManualStart(ValueKind value, int index1)
+    public void ManualStart(ValueKind value, int index)
     {
-        index = index1;
+        this.index = index;
         // x = (count * 0.5 - index) * 0.5, e.g. 4 cards: index 0 at 1.0, index 3 at -0.5. z =
         // count - index, so earlier cards sort higher.
         ManualStart(
             new CardConfig
                 {
                     value = value,
-                    position = new Vector3((The.level.deck.Count*0.5f - index)*0.5f, -4.1f, The.level.deck.Count - index1),
+                    position = new Vector3((The.level.deck.Count*0.5f - index)*0.5f, -4.1f, The.level.deck.Count - index),
                     visible = true
                 });
     }
@@ -31,10 +31,10 @@ public class EditorDeckCard : CardObject
     /// <summary>
     /// Replaced by a new card because the layout is only set up in ManualStart.
     /// </summary>
-    private void SetValue(ValueKind value1)
+    private void SetValue(ValueKind value)
     {
-        The.level.deck[index] = value1;
-        The.editor.CreateDeckCard(value1, index);
+        The.level.deck[index] = value;
+        The.editor.CreateDeckCard(value, index);
         Destroy(gameObject);
     }
 }
