@@ -6,6 +6,6 @@ namespace Com.Google.Android.Gms.Common.Api
 	/// R must be a Result, so onResult can always reach getStatus.
 	/// </summary>
 	public interface ResultCallback<R> where R : Result {
-		void onResult (R arg_Result_1);
+		void onResult (R result);
 	}
 }

@@ -8,6 +8,6 @@ namespace Com.Google.Android.Gms.Games.Stats
 		/// Returns a pending result; the stats come later through
 		/// Stats_LoadPlayerStatsResultObject.
 		/// </summary>
-		PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats (GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+		PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats (GoogleApiClient apiClient, bool forceReload);
 	}
 }
