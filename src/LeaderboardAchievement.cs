@@ -66,16 +66,16 @@ public class LeaderboardAchievementGooglePlus : LeaderboardAchievementAbstract
 	/// </summary>
 	public override void Init()
 	{
-		TextAsset asset = Resources.Load<TextAsset>( "achievements" + GlobalSetup.gameId );
-		TextAsset asset2 = Resources.Load<TextAsset>( "leaderboards" + GlobalSetup.gameId );
+		TextAsset achievementsAsset = Resources.Load<TextAsset>( "achievements" + GlobalSetup.gameId );
+		TextAsset leaderboardsAsset = Resources.Load<TextAsset>( "leaderboards" + GlobalSetup.gameId );
 
-		if ( asset != null )
-			achievements = DictionaryParser.Parse( asset.text );
+		if ( achievementsAsset != null )
+			achievements = DictionaryParser.Parse( achievementsAsset.text );
 		else
 			achievements = new Dictionary<string, string>();
 
-		if ( asset2 != null )
-			leaderboards = DictionaryParser.Parse( asset2.text );
+		if ( leaderboardsAsset != null )
+			leaderboards = DictionaryParser.Parse( leaderboardsAsset.text );
 		else
 			leaderboards = new Dictionary<string, string>();
 	}
