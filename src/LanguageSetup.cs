@@ -5,11 +5,11 @@ public class LanguageSetup
 {
     public Language CurrentLanguage;
 
-    public HashSet<Language> AllowedLaunguages;
+    public HashSet<Language> AllowedLanguages;
 
     public LanguageSetup()
     {
-        AllowedLaunguages = new HashSet<Language>
+        AllowedLanguages = new HashSet<Language>
         {
             Language.English,
             Language.Russian,
@@ -26,7 +26,7 @@ public class LanguageSetup
     }
 
     /// <summary>
-    /// A language must be both in AllowedLaunguages and among the localization's known names,
+    /// A language must be both in AllowedLanguages and among the localization's known names,
     /// compared by enum name text.
     /// </summary>
     public bool IsLanguageAllowed(Language language)
@@ -40,7 +40,7 @@ public class LanguageSetup
             }
         }
 
-        return AllowedLaunguages.Contains(language) && knownLanguages.Contains(language.ToString());
+        return AllowedLanguages.Contains(language) && knownLanguages.Contains(language.ToString());
     }
 
     public string GetFirstKnownCsvLanguage()
@@ -60,11 +60,11 @@ public class LanguageSetup
         foreach(Language l in Enum.GetValues(typeof(Language)))
         {
             var isAllowed = IsLanguageAllowed(l);
-            // Despite their names, isNone and isAll are true when the language is not None or All.
-            var isNone = l != Language.None;
-            var isAll = l != Language.All;
+            // isNotNone and isNotAll are true when the language is not None or All.
+            var isNotNone = l != Language.None;
+            var isNotAll = l != Language.All;
 
-            if (isAllowed && isNone && isAll)
+            if (isAllowed && isNotNone && isNotAll)
             {
                 count++;
             }
