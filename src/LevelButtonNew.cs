@@ -29,7 +29,7 @@ public class LevelButtonNew : MonoBehaviour
 	/// <summary>
 	/// The map's button of the level before this one; null when there is none.
 	/// </summary>
-	public LevelButtonNew GetPrevLevelButtonIndex()
+	public LevelButtonNew GetPrevLevelButton()
 	{
 		CampaignLevelIndex prevLevel = CampaignLevelIndex.GetPrevLevelIndex(campaign, levelIndex);
 		if (prevLevel == null)

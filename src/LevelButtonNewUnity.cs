@@ -127,7 +127,7 @@ public class LevelButtonNewUnity : LevelButtonNew
                     dotsChildren.Add(dot);
                 }
                 
-                LevelButtonNew prevLevel = GetPrevLevelButtonIndex();
+                LevelButtonNew prevLevel = GetPrevLevelButton();
                 if (prevLevel != null) {
                     Vector3 prevPos = prevLevel.transform.position;
                     Vector3 thisPos = transform.position;
@@ -172,7 +172,7 @@ public class LevelButtonNewUnity : LevelButtonNew
             if (useLine &&
                 CampaignMapUnity.GetInstance() != null
                 && CampaignMapUnity.GetInstance().linePrefab != null) {
-                LevelButtonNew prevLevel = GetPrevLevelButtonIndex();
+                LevelButtonNew prevLevel = GetPrevLevelButton();
                 if (prevLevel != null) {
                     Vector3 prevPos = prevLevel.transform.position;
                     Vector3 thisPos = transform.position;
