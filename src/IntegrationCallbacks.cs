@@ -51,7 +51,7 @@ public static class IntegrationCallbacks
 	/// <summary>
 	/// Empty on purpose so gaining a life is a no-op until a listener is assigned.
 	/// </summary>
-	public static Action OnLiveGained = delegate
+	public static Action OnLifeGained = delegate
 	{
 	};
 	public static ShowPopupAction ShowPopup = delegate( PopupKind kind )
