@@ -877,10 +877,10 @@ public class PartnerSetup
     /// Makes the given kind the active partner, with its entry in partners, or the Unknown entry
     /// when it has none.
     /// </summary>
-    public void SetPartner(PartnerKind partner1)
+    public void SetPartner(PartnerKind partner)
     {
-        partner = partner1;
-        if (!partners.TryGetValue(partner1, out currentPartnerConfig))
+        this.partner = partner;
+        if (!partners.TryGetValue(partner, out currentPartnerConfig))
             currentPartnerConfig = partners[PartnerKind.Unknown];
     }
 }
