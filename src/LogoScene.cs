@@ -91,9 +91,9 @@ public class LogoScene : Script
 				StartTweeners();
 			}
 		} else {
-			Texture2D mTex = www.texture;
-			if (mTex != null) {
-				SetTexture(mTex);
+			Texture2D texture = www.texture;
+			if (texture != null) {
+				SetTexture(texture);
 			}
 			www.Dispose();
 		}
@@ -103,17 +103,17 @@ public class LogoScene : Script
 	/// Fades black to white over 1 s, holds 5 s, fades back to black over 1 s, then starts the exit
 	/// tweens.
 	/// </summary>
-	private void SetTexture(Texture2D mTex) {
-		Logo.mainTexture = mTex;
-		TweenColor tc1 = TweenColor.Begin(Logo.gameObject, 1, Color.white);
-		tc1.from = Color.black;
+	private void SetTexture(Texture2D texture) {
+		Logo.mainTexture = texture;
+		TweenColor fadeIn = TweenColor.Begin(Logo.gameObject, 1, Color.white);
+		fadeIn.from = Color.black;
 		
-		EventDelegate.Set(tc1.onFinished, delegate() {
-			TweenColor tc2 = TweenColor.Begin(Logo.gameObject, 1, Color.black);
-			tc2.delay = 5;
+		EventDelegate.Set(fadeIn.onFinished, delegate() {
+			TweenColor fadeOut = TweenColor.Begin(Logo.gameObject, 1, Color.black);
+			fadeOut.delay = 5;
 			// The true argument makes each handler run once, so a replayed tween does not chain
 			// again.
-			EventDelegate.Set(tc2.onFinished, StartTweeners, true);
+			EventDelegate.Set(fadeOut.onFinished, StartTweeners, true);
 		}, true);
 	}
 
