@@ -149,8 +149,8 @@ public class LevelRequirements {
 		// Converts hours to seconds, for example 2 hours becomes 7200 seconds, which is added to
 		// the previous level's completion time. This is computed as int, so very large hour counts
 		// overflow before the widening to long.
-		var seconds1 = (hours * 60 * 60);
-		return prevLevelProgress.completionTime + seconds1;
+		var seconds = (hours * 60 * 60);
+		return prevLevelProgress.completionTime + seconds;
 	}
 	/// <summary>
 	/// Return true if any vip requirement present
@@ -217,14 +217,14 @@ public class LevelRequirements {
     /// Determines if campaign hours requirement is met.
     /// </summary>
     public bool FitsTime(Campaign campaign, int index) {
-        var passed = GetTime(campaign, index);
+        var opensAt = GetTime(campaign, index);
         // No time required
-        if (passed == 0) {
+        if (opensAt == 0) {
             return false;
         }
         // The comparison is strict, so the level opens only after the exact unlock second has
         // passed.
-        return Utils.GetUnixTime() > passed;
+        return Utils.GetUnixTime() > opensAt;
     }
 
     public override string ToString() {
