@@ -26,7 +26,7 @@ public class LevelUnlockPopup : IngamePopup {
         UnlockState levelUnlockState = ProgressLogic.GetLevelUnlockState(currentLevelConfig);
 
         if (levelUnlockState == UnlockState.RequirementsNotMet || levelUnlockState == UnlockState.RequirementsMet) {
-            SetTextes();
+            SetTexts();
         } else {
             ClosePopupAndRecheck();
         }
@@ -36,7 +36,7 @@ public class LevelUnlockPopup : IngamePopup {
     /// Every button gets Cancel and the caller's onClose before syncing, so onClose must be
     /// assigned before this runs, as ShowPopup does.
     /// </summary>
-    private void SetTextes() {
+    private void SetTexts() {
         if (buttonRuby != null) {
             buttonRuby.SetActions(Cancel, onClose);
             buttonRuby.Sync(currentLevelConfig);
@@ -89,7 +89,7 @@ public class LevelUnlockPopup : IngamePopup {
     /// </summary>
     internal void SetLevel(LevelConfigAbstract newCurrentLevelConfig) {
         currentLevelConfig = newCurrentLevelConfig;
-        SetTextes();
+        SetTexts();
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ public class LevelUnlockPopup : IngamePopup {
                 Debug.Log("Show level locked Popup for level:" + currentLevelConfig);
 
                 var levelUnlockPopup = PrefabLibrary.GetPreloadedPopup(typeof(LevelUnlockPopup)) as LevelUnlockPopup;
-                // Callbacks are assigned before SetLevel because SetTextes hands onClose to the
+                // Callbacks are assigned before SetLevel because SetTexts hands onClose to the
                 // buttons.
                 levelUnlockPopup.onCheckBuy = onCheckBuy;
                 levelUnlockPopup.onClose = onClose;
