@@ -53,8 +53,7 @@ public abstract class ProgressAbstract
     {
         if (RewardStatus.ContainsKey(bonusKind))
         {
-            RewardsStatus result = RewardStatus[bonusKind];
-            return result;
+            return RewardStatus[bonusKind];
         }
         Debug.Log("No reward state for " + bonusKind);
         return RewardsStatus.GetEmpty();
@@ -165,7 +164,7 @@ public abstract class ProgressAbstract
                             }
                         }
                     }
-                    else if (((int)pair.Value.maxUnlockedLevelIndex) > levelProgressPair.Key)
+                    else if (pair.Value.maxUnlockedLevelIndex > levelProgressPair.Key)
                     {
                         levelProgressPair.Value.state = LevelStatus.Unlocked;
                         Debug.Log("Level " + levelProgressPair.Key + " unlocked");
