@@ -13,7 +13,7 @@ public class Stash : MonoBehaviour {
 		
 		if(current == null)
 		{
-			MoveToShash();
+			MoveToStash();
 		}
 		else
 		{
@@ -33,7 +33,7 @@ public class Stash : MonoBehaviour {
 		The.gameLogic.AfterMove();
 	}
 
-	public void MoveToShash()
+	public void MoveToStash()
 	{
 		// Without a deck or enabled input the tap does nothing.
 		if (The.gameLogic.HasDeck() && GameLogic.IsInputEnabled())
