@@ -2,7 +2,7 @@ public abstract class WinCheck : UnityEngine.MonoBehaviour {
 	// Fields
 	public UnityEngine.GameObject completed;
 	public UnityEngine.GameObject notCompleted;
-	private bool lastWiningState;
+	private bool lastWinningState;
 	// Methods
 	public abstract bool IsSet();
 	public abstract bool IsWinningState();
@@ -10,17 +10,17 @@ public abstract class WinCheck : UnityEngine.MonoBehaviour {
 	public virtual LostCondition IsLosingState() {return LostCondition.None;
 	}
 	public virtual void Sync() {
-		bool flag = IsWinningState ();
+		bool winning = IsWinningState ();
 		// Plays only on a false-to-true change, so repeated syncs while met stay silent, but a
 		// first sync that is already met does play it.
-		if(flag && !lastWiningState){
+		if(winning && !lastWinningState){
 			OnComplete();
 		}
 		
-		lastWiningState = flag;
+		lastWinningState = winning;
 		// The two markers always show opposite states.
-		NGUITools.SetActive (completed, lastWiningState);
-		NGUITools.SetActive (notCompleted, !lastWiningState);
+		NGUITools.SetActive (completed, lastWinningState);
+		NGUITools.SetActive (notCompleted, !lastWinningState);
 	}
 	public virtual void OnComplete() {
 		SoundUtils.PlaySound ( SoundFxManager.instance.goalComplete, 1.0f);
