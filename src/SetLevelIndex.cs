@@ -15,8 +15,8 @@ public class SetLevelIndex : MonoBehaviour
             } else {
                 // Every grandchild of a non-button child must have the loader component, or this
                 // throws.
-                foreach (Transform child2 in child) {
-                    child2.gameObject.GetComponent<LevelButtonNewLoaderUnity>().levelIndex = index;
+                foreach (Transform grandchild in child) {
+                    grandchild.gameObject.GetComponent<LevelButtonNewLoaderUnity>().levelIndex = index;
                     index++;
                 }
             }
