@@ -30,31 +30,31 @@ public class GetStarsResponse {
 		var starsObj = source.GetObject("stars");
 		if (starsObj != null) {
 			result.stars = new Dictionary<Campaign, Dictionary<int, int>>();
-			foreach (var kvp in starsObj) {
+			foreach (var campaignPair in starsObj) {
 				// An empty key is kept under Campaign.None; a key that does not parse as a Campaign
 				// is logged and skipped.
 				var campaign = Campaign.None;
 				try {
 					// Campaign keys can arrive with escaped non-ASCII characters, so they are
 					// decoded before the enum lookup.
-					var encodedCampaign = Utils.DecodeEncodedNonAsciiCharacters(kvp.Key);
-					if (encodedCampaign != string.Empty) {
-						campaign = (Campaign)Enum.Parse(typeof(Campaign), encodedCampaign);
+					var campaignName = Utils.DecodeEncodedNonAsciiCharacters(campaignPair.Key);
+					if (campaignName != string.Empty) {
+						campaign = (Campaign)Enum.Parse(typeof(Campaign), campaignName);
 					}
 				} catch (Exception e) {
 					Debug.LogError("Enum parse error " + e);					
 					continue;
 				}
 				var dictionary = new Dictionary<int, int>();
-				foreach (var kvp2 in kvp.Value.Obj) {
+				foreach (var levelPair in campaignPair.Value.Obj) {
 					int levelIndex;
 					// Level keys may carry a leading '+'. A key that still fails to parse is skipped.
-					if (!int.TryParse(kvp2.Key.TrimStart('+'), out levelIndex)) {
+					if (!int.TryParse(levelPair.Key.TrimStart('+'), out levelIndex)) {
 						continue;
 					}
 					// The value is read as a long and narrowed to int, so a count outside the int
 					// range wraps.
-					var stars = (int)kvp2.Value.Long;
+					var stars = (int)levelPair.Value.Long;
 					dictionary.Add(levelIndex, stars);
 				}
 				result.stars.Add(campaign, dictionary);
