@@ -6,7 +6,7 @@ public class ScoresPanel : TargetItem
 
 	public override void SetNewCount()
 	{
-		newCount = (int)The.gameLogic.score;
+		newCount = The.gameLogic.score;
 	}
 
 	public override void SyncLabels()
@@ -15,7 +15,7 @@ public class ScoresPanel : TargetItem
 		{
 			// Label reads score over target, e.g. "120/500"; colour depends on currentCount, not
 			// the score.
-			ScorePanel.SetScore(score, (int)The.gameLogic.score, "{0}/" + The.level.TargetScore);
+			ScorePanel.SetScore(score, The.gameLogic.score, "{0}/" + The.level.TargetScore);
 			if (currentCount <= 0)
 			{score.color = colorZero;}
 			else
@@ -24,7 +24,7 @@ public class ScoresPanel : TargetItem
 	
 		if (count != null)
 		{
-			ScorePanel.SetScore(count, (int)The.gameLogic.score, "{0}/" + The.level.TargetScore);
+			ScorePanel.SetScore(count, The.gameLogic.score, "{0}/" + The.level.TargetScore);
 			if (currentCount <= 0)
 			{count.color = colorZero;}
 			else

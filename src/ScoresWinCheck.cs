@@ -4,7 +4,7 @@ public class ScoresWinCheck : WinCheck {
 	}
 	public override bool IsSet() { return The.level.needScores; }
 	/// <summary>
-	/// Score is cast to int before comparing, and reaching the target exactly counts as met.
+	/// Reaching the target exactly counts as met.
 	/// </summary>
-	public override bool IsWinningState() { return (int)The.gameLogic.score >= The.level.TargetScore; }
+	public override bool IsWinningState() { return The.gameLogic.score >= The.level.TargetScore; }
 }
