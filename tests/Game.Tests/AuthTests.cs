@@ -2,8 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Authorization with the server stand-in (job 2), the login buttons (job 3), push registration
-/// (job 10), gifts and sharing (job 15).
+/// Authorization with the server stand-in, the login buttons, push registration, gifts and sharing.
 /// </summary>
 public class AuthTests
 {

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Data formats (job 12) and the setup tables (job 16).
+/// Data formats and the setup tables.
 /// </summary>
 public class DataTests
 {

@@ -1,7 +1,7 @@
 using Xunit;
 
 /// <summary>
-/// The level editor (job 14): each brush on level 1 of the first campaign.
+/// The level editor: each brush on level 1 of the first campaign.
 /// </summary>
 public class EditorTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Leaderboards and achievements (job 9) through the service the loader sets up.
+/// Leaderboards and achievements through the service the loader sets up.
 /// </summary>
 public class LeaderboardTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The world map, level numbering and unlocking (issue 7), and the water tile (issue 10).
+/// The world map, level numbering and unlocking, and the water tile.
 /// </summary>
 public class MapTests
 {

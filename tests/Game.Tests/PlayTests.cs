@@ -2,7 +2,7 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// Playing a level (job 4): the game scene, the card rules, decorations and the end of a level.
+/// Playing a level: the game scene, the card rules, decorations and the end of a level.
 /// </summary>
 public class PlayTests
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The shops and popups (issue 8).
+/// The shops and popups.
 /// </summary>
 public class PopupTests
 {

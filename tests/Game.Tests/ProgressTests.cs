@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Saved progress (job 11): kept in PlayerPrefs, loaded at start with its migrations.
+/// Saved progress: kept in PlayerPrefs, loaded at start with its migrations.
 /// </summary>
 public class ProgressTests
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The start (job 1): the Loader scene sets the game up and opens the world map; the splash shows
+/// The start: the Loader scene sets the game up and opens the world map; the splash shows
 /// once; the Nopay payment service refuses real money.
 /// </summary>
 public class StartTests
