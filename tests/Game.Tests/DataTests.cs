@@ -214,7 +214,7 @@ public class DataTests
 	[InlineData(1501, PurchaseKind.None)]
 	public void MinimalPackIsTheSmallestNopayPackHoldingThePrice(int price, PurchaseKind pack)
 	{
-		AbstractPaymentService game = The.paymentService;
+		AbstractPaymentService gameService = The.paymentService;
 		var service = new GameObject("PaymentService").AddComponent<NopayPaymentService>();
 		service.Init("device");
 		The.paymentService = service;
@@ -224,7 +224,7 @@ public class DataTests
 		}
 		finally
 		{
-			The.paymentService = game;
+			The.paymentService = gameService;
 		}
 	}
 }

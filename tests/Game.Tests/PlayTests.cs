@@ -18,8 +18,8 @@ public class PlayTests
 			string[] parts = card.Trim().Split(new[] { ' ' }, 3);
 			return "{'position':[" + parts[1] + ",0,0],'value':'" + parts[0] + "','visible':true" + (parts.Length > 2 ? "," + parts[2] : "") + "}";
 		}));
-		string decks = string.Join(",", deck.Split(' ').Select(value => "'" + value + "'"));
-		LevelConfig level = LevelConfig.Deserialize(("{" + goals + ",'starScores':[100,200,300],'deck':[" + decks + "],'board':[" + board + "]}").Replace('\'', '"'));
+		string deckValues = string.Join(",", deck.Split(' ').Select(value => "'" + value + "'"));
+		LevelConfig level = LevelConfig.Deserialize(("{" + goals + ",'starScores':[100,200,300],'deck':[" + deckValues + "],'board':[" + board + "]}").Replace('\'', '"'));
 		level.Campaign = Campaign.FirstCampaign;
 		level.Index = 1;
 		TestGame.Start();
