@@ -8,7 +8,7 @@ public class Artifact
 {
 	public ArtifactKind kind;
 
-	public static Artifact DeserializeJson(JsonObject source)
+	public static Artifact DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -23,9 +23,9 @@ public class Artifact
 		return result;
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "Artifact");
 		target.Add("kind", this.kind.ToString());
 		return target;

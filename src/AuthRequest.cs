@@ -15,7 +15,7 @@ public class AuthRequest : AbstractRequest
 		get { return "auth"; }
 	}
 
-	public static AuthRequest DeserializeJson(JsonObject source)
+	public static AuthRequest DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -35,9 +35,9 @@ public class AuthRequest : AbstractRequest
 		return SerializeJson().ToString();
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "AuthRequest");
 		if (this.deviceId != null)
 		{

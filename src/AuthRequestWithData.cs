@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class AuthRequestWithData
 {
-	public static AuthRequestWithData DeserializeJson(JsonObject json)
+	public static AuthRequestWithData DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class AuthorizationInfo
 {
-	public static AuthorizationInfo DeserializeJson(JsonObject json)
+	public static AuthorizationInfo DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

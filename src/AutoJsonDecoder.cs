@@ -11,7 +11,7 @@ public static class AutoJsonDecoder {
 	/// <summary>
 	/// Decodes the json.
 	/// </summary>
-	public static Object DeserializeJson(JsonObject json, string typeHint) {
+	public static Object DeserializeJson(JSONObject json, string typeHint) {
 		switch (typeHint) {
 		case "ServerSynchronizedWealth":
 			return ServerSynchronizedWealth.DeserializeJson(json);

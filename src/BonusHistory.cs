@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class BonusHistory
 {
-	public static BonusHistory DeserializeJson(JsonObject json)
+	public static BonusHistory DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

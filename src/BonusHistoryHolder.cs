@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class BonusHistoryHolder
 {
-	public static BonusHistoryHolder DeserializeJson(JsonObject json)
+	public static BonusHistoryHolder DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

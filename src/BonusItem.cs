@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class BonusItem
 {
-	public static BonusItem DeserializeJson(JsonObject json)
+	public static BonusItem DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

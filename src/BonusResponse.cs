@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class BonusResponse
 {
-	public static BonusResponse DeserializeJson(JsonObject json)
+	public static BonusResponse DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class CampaignInfo
 {
-	public static CampaignInfo DeserializeJson(JsonObject json)
+	public static CampaignInfo DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

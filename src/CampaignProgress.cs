@@ -8,7 +8,7 @@ public class CampaignProgress
 	public DictionaryFixed<int, LevelProgress> levelProgress = new DictionaryFixed<int, LevelProgress>();
 	public int maxUnlockedLevelIndex;
 
-	public static CampaignProgress DeserializeJson(JsonObject source)
+	public static CampaignProgress DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -27,15 +27,15 @@ public class CampaignProgress
 		return result;
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "CampaignProgress");
 		if (this.maxUnlockedLevelIndex != 0)
 		{
 			target.Add("maxUnlockedLevelIndex", (long)this.maxUnlockedLevelIndex);
 		}
-		var levelsObj = new JsonObject();
+		var levelsObj = new JSONObject();
 		foreach (var kvp in this.levelProgress)
 		{
 			levelsObj.Add(kvp.Key.ToString(), kvp.Value.SerializeJson());

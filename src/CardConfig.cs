@@ -20,9 +20,9 @@ public class CardConfig
 	public int								rotate			= 0;
 	public static CardConfig Deserialize(string s)
 	{
-		return DeserializeJson(Boomlagoon.JSON.JsonObject.Parse(s));
+		return DeserializeJson(Boomlagoon.JSON.JSONObject.Parse(s));
 	}
-	public static CardConfig DeserializeJson(Boomlagoon.JSON.JsonObject source)
+	public static CardConfig DeserializeJson(Boomlagoon.JSON.JSONObject source)
 	{
 		// A null source gives a null card, not a default one.
 		if (source == null)
@@ -90,9 +90,9 @@ public class CardConfig
 	{
 		return SerializeJson().ToString();
 	}
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		JsonObject destination = new JsonObject();
+		JSONObject destination = new JSONObject();
 		// The "_t" tag names the record type; DeserializeJson never reads it.
 		destination.Add("_t", "CardConfig");
 		// Fields equal to their defaults are left out, so a card at the origin has no "position"

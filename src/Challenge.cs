@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class Challenge
 {
-	public static Challenge DeserializeJson(JsonObject json)
+	public static Challenge DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

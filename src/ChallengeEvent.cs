@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class ChallengeEvent
 {
-	public static ChallengeEvent DeserializeJson(JsonObject json)
+	public static ChallengeEvent DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

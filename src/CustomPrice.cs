@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class CustomPrice
 {
-	public static CustomPrice DeserializeJson(JsonObject json)
+	public static CustomPrice DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

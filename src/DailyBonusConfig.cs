@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class DailyBonusConfig
 {
-	public static DailyBonusConfig DeserializeJson(JsonObject json)
+	public static DailyBonusConfig DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -13,7 +13,7 @@ public class ErrorException : Exception
 		this.error = error;
 	}
 
-	public static ErrorException DeserializeJson(JsonObject json)
+	public static ErrorException DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class ErrorRequest
 {
-	public static ErrorRequest DeserializeJson(JsonObject json)
+	public static ErrorRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -9,7 +9,7 @@ public class FriendInfo
 	public string name;
 	public bool DenyRequest;
 
-	public static FriendInfo DeserializeJson(JsonObject source)
+	public static FriendInfo DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -23,9 +23,9 @@ public class FriendInfo
 		};
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "FriendInfo");
 		if (this.uid != null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class FriendInfoResponse
 {
-	public static FriendInfoResponse DeserializeJson(JsonObject json)
+	public static FriendInfoResponse DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

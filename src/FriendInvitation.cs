@@ -7,7 +7,7 @@ public class FriendInvitation
 {
 	public long invitedOn;
 
-	public static FriendInvitation DeserializeJson(JsonObject source)
+	public static FriendInvitation DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -16,9 +16,9 @@ public class FriendInvitation
 		return new FriendInvitation { invitedOn = source.GetLong("invitedOn") };
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "FriendInvitation");
 		if (this.invitedOn != 0)
 		{

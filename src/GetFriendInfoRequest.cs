@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class GetFriendInfoRequest
 {
-	public static GetFriendInfoRequest DeserializeJson(JsonObject json)
+	public static GetFriendInfoRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -7,10 +7,10 @@ public class GetFriendsResponse
 
 	public static GetFriendsResponse Deserialize(string s)
 	{
-		return DeserializeJson(JsonObject.Parse(s));
+		return DeserializeJson(JSONObject.Parse(s));
 	}
 
-	public static GetFriendsResponse DeserializeJson(JsonObject source)
+	public static GetFriendsResponse DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{

@@ -10,7 +10,7 @@ public class GetStarsRequest : AbstractRequest
 		get { return "stars"; }
 	}
 
-	public static GetStarsRequest DeserializeJson(JsonObject json)
+	public static GetStarsRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{
@@ -26,7 +26,7 @@ public class GetStarsRequest : AbstractRequest
 
 	public override string Serialize()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "GetStarsRequest");
 		return target.ToString();
 	}

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class GetWealthRequest
 {
-	public static GetWealthRequest DeserializeJson(JsonObject json)
+	public static GetWealthRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

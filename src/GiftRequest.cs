@@ -18,7 +18,7 @@ public class GiftRequest : AbstractRequest
 		get { return "gift"; }
 	}
 
-	public static GiftRequest DeserializeJson(JsonObject source)
+	public static GiftRequest DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -54,9 +54,9 @@ public class GiftRequest : AbstractRequest
 		return SerializeJson().ToString();
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "GiftRequest");
 		if (this.friends != null)
 		{

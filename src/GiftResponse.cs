@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class GiftResponse
 {
-	public static GiftResponse DeserializeJson(JsonObject json)
+	public static GiftResponse DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

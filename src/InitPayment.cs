@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class InitPayment
 {
-	public static InitPayment DeserializeJson(JsonObject json)
+	public static InitPayment DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

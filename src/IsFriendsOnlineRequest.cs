@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class IsFriendsOnlineRequest
 {
-	public static IsFriendsOnlineRequest DeserializeJson(JsonObject json)
+	public static IsFriendsOnlineRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

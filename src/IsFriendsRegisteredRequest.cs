@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class IsFriendsRegisteredRequest
 {
-	public static IsFriendsRegisteredRequest DeserializeJson(JsonObject json)
+	public static IsFriendsRegisteredRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -21,7 +21,7 @@ public class LevelConfig : LevelConfigAbstract
 	/// </summary>
 	public static LevelConfig Deserialize(string s)
 	{
-		JsonObject source = JsonObject.Parse(s);
+		JSONObject source = JSONObject.Parse(s);
 		var level = new LevelConfig();
 		foreach (JSONValue card in source.GetArray("board"))
 		{

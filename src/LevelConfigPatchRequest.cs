@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelConfigPatchRequest
 {
-	public static LevelConfigPatchRequest DeserializeJson(JsonObject json)
+	public static LevelConfigPatchRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

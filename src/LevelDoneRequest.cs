@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelDoneRequest
 {
-	public static LevelDoneRequest DeserializeJson(JsonObject json)
+	public static LevelDoneRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

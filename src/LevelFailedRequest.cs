@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelFailedRequest
 {
-	public static LevelFailedRequest DeserializeJson(JsonObject json)
+	public static LevelFailedRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

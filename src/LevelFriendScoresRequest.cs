@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelFriendScoresRequest
 {
-	public static LevelFriendScoresRequest DeserializeJson(JsonObject json)
+	public static LevelFriendScoresRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelFriendScoresResponse
 {
-	public static LevelFriendScoresResponse DeserializeJson(JsonObject json)
+	public static LevelFriendScoresResponse DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

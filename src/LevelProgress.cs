@@ -11,7 +11,7 @@ public class LevelProgress
 	public int stars;
 	public long completionTime;
 
-	public static LevelProgress DeserializeJson(JsonObject source)
+	public static LevelProgress DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -29,9 +29,9 @@ public class LevelProgress
 		return result;
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "LevelProgress");
 		if (this.state != LevelStatus.Unknown)
 		{

@@ -22,12 +22,12 @@ public class LevelRequirements {
     /// Deserialize from string
     /// </summary>
     public static LevelRequirements Deserialize(string s) {
-        return DeserializeJson(JsonObject.Parse(s));
+        return DeserializeJson(JSONObject.Parse(s));
     }
     /// <summary>
     /// Deserialize from json object
     /// </summary>
-    public static LevelRequirements DeserializeJson(JsonObject source) {
+    public static LevelRequirements DeserializeJson(JSONObject source) {
         if (source == null) {
             return null;
         }
@@ -47,8 +47,8 @@ public class LevelRequirements {
     /// <summary>
     /// Serilaize to json
     /// </summary>
-    public JsonObject SerializeJson() {
-        var target = new JsonObject();
+    public JSONObject SerializeJson() {
+        var target = new JSONObject();
         target.Add("_t", "LevelRequirements");
         if (this.ruby != 0) {
             target.Add("ruby", (long)this.ruby);

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelUpdateInfo
 {
-	public static LevelUpdateInfo DeserializeJson(JsonObject json)
+	public static LevelUpdateInfo DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class LevelsStatus
 {
-	public static LevelsStatus DeserializeJson(JsonObject json)
+	public static LevelsStatus DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -10,10 +10,10 @@ public class LoginToken
 
 	public static LoginToken Deserialize(string s)
 	{
-		return DeserializeJson(JsonObject.Parse(s));
+		return DeserializeJson(JSONObject.Parse(s));
 	}
 
-	public static LoginToken DeserializeJson(JsonObject source)
+	public static LoginToken DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class Mailbox
 {
-	public static Mailbox DeserializeJson(JsonObject json)
+	public static Mailbox DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

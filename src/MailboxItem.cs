@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class MailboxItem
 {
-	public static MailboxItem DeserializeJson(JsonObject json)
+	public static MailboxItem DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class OfferData
 {
-	public static OfferData DeserializeJson(JsonObject json)
+	public static OfferData DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

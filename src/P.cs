@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class P
 {
-	public static P DeserializeJson(JsonObject json)
+	public static P DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

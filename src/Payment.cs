@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class Payment
 {
-	public static Payment DeserializeJson(JsonObject json)
+	public static Payment DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

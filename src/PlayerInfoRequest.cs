@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class PlayerInfoRequest
 {
-	public static PlayerInfoRequest DeserializeJson(JsonObject json)
+	public static PlayerInfoRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

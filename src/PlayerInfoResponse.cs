@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class PlayerInfoResponse
 {
-	public static PlayerInfoResponse DeserializeJson(JsonObject json)
+	public static PlayerInfoResponse DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

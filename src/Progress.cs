@@ -29,10 +29,10 @@ public class Progress : ProgressAbstract
 	/// </summary>
 	public static Progress Deserialize(string s)
 	{
-		return DeserializeJson(JsonObject.Parse(s));
+		return DeserializeJson(JSONObject.Parse(s));
 	}
 
-	public static Progress DeserializeJson(JsonObject source)
+	public static Progress DeserializeJson(JSONObject source)
 	{
 		if (source == null)
 		{
@@ -85,9 +85,9 @@ public class Progress : ProgressAbstract
 		return SerializeJson().ToString();
 	}
 
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		var target = new JsonObject();
+		var target = new JSONObject();
 		target.Add("_t", "Progress");
 		if (this.SaveVersion != 0)
 		{
@@ -105,13 +105,13 @@ public class Progress : ProgressAbstract
 		{
 			target.Add("gold", (long)this.gold);
 		}
-		var boostersObj = new JsonObject();
+		var boostersObj = new JSONObject();
 		foreach (var kvp in this.Boosters)
 		{
 			boostersObj.Add(kvp.Key.ToString(), (long)(int)kvp.Value);
 		}
 		target.Add("Boosters", boostersObj);
-		var campaignsObj = new JsonObject();
+		var campaignsObj = new JSONObject();
 		foreach (var kvp in this.ProgressByCampaign)
 		{
 			campaignsObj.Add(kvp.Key.ToString(), kvp.Value.SerializeJson());
@@ -123,7 +123,7 @@ public class Progress : ProgressAbstract
 			artifactsArr.Add(item.SerializeJson());
 		}
 		target.Add("Artifacts", artifactsArr);
-		var invitedObj = new JsonObject();
+		var invitedObj = new JSONObject();
 		foreach (var kvp in this.InvitedFriends)
 		{
 			invitedObj.Add(kvp.Key, kvp.Value.SerializeJson());

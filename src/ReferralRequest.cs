@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class ReferralRequest
 {
-	public static ReferralRequest DeserializeJson(JsonObject json)
+	public static ReferralRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

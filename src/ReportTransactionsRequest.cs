@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class ReportTransactionsRequest
 {
-	public static ReportTransactionsRequest DeserializeJson(JsonObject json)
+	public static ReportTransactionsRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -17,7 +17,7 @@ public class Reward
 	/// Reads "type" (an enum name; missing or unknown keeps RUBIES, the latter with a logged
 	/// error) and "count".
 	/// </summary>
-	public static Reward DeserializeJson(JsonObject json)
+	public static Reward DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class RewardsStatus
 {
-	public static RewardsStatus DeserializeJson(JsonObject json)
+	public static RewardsStatus DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaleEvent
 {
-	public static SaleEvent DeserializeJson(JsonObject json)
+	public static SaleEvent DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaveLogInfo
 {
-	public static SaveLogInfo DeserializeJson(JsonObject json)
+	public static SaveLogInfo DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaveProgressRequest
 {
-	public static SaveProgressRequest DeserializeJson(JsonObject json)
+	public static SaveProgressRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

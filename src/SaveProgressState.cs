@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaveProgressState
 {
-	public static SaveProgressState DeserializeJson(JsonObject json)
+	public static SaveProgressState DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

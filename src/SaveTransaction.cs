@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaveTransaction
 {
-	public static SaveTransaction DeserializeJson(JsonObject json)
+	public static SaveTransaction DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SaveTransactions
 {
-	public static SaveTransactions DeserializeJson(JsonObject json)
+	public static SaveTransactions DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class ServerSynchronizedWealth
 {
-	public static ServerSynchronizedWealth DeserializeJson(JsonObject json)
+	public static ServerSynchronizedWealth DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SpecialEvent
 {
-	public static SpecialEvent DeserializeJson(JsonObject json)
+	public static SpecialEvent DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

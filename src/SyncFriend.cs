@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SyncFriend
 {
-	public static SyncFriend DeserializeJson(JsonObject json)
+	public static SyncFriend DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SyncFriendsRequest
 {
-	public static SyncFriendsRequest DeserializeJson(JsonObject json)
+	public static SyncFriendsRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

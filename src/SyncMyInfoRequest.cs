@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class SyncMyInfoRequest
 {
-	public static SyncMyInfoRequest DeserializeJson(JsonObject json)
+	public static SyncMyInfoRequest DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

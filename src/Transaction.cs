@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class Transaction
 {
-	public static Transaction DeserializeJson(JsonObject json)
+	public static Transaction DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class TransactionContainer
 {
-	public static TransactionContainer DeserializeJson(JsonObject json)
+	public static TransactionContainer DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

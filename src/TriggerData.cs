@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class TriggerData
 {
-	public static TriggerData DeserializeJson(JsonObject json)
+	public static TriggerData DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -11,13 +11,13 @@ public class TutorialStep
 	public bool							canSkip;
 	public static TutorialStep Deserialize(string s)
 	{
-		return DeserializeJson(Boomlagoon.JSON.JsonObject.Parse(s));
+		return DeserializeJson(Boomlagoon.JSON.JSONObject.Parse(s));
 	}
 	/// <summary>
 	/// Each enum starts at None, and an empty or unparsable name keeps it there with only a logged
 	/// error.
 	/// </summary>
-	public static TutorialStep DeserializeJson(Boomlagoon.JSON.JsonObject source)
+	public static TutorialStep DeserializeJson(Boomlagoon.JSON.JSONObject source)
 	{
 		if (source == null)
 		{
@@ -70,9 +70,9 @@ public class TutorialStep
 	{
 		return SerializeJson().ToString();
 	}
-	public JsonObject SerializeJson()
+	public JSONObject SerializeJson()
 	{
-		JsonObject destination = new JsonObject();
+		JSONObject destination = new JSONObject();
 		// The "_t" tag names the record type and is not read back.
 		destination.Add("_t", "TutorialStep");
 		// All three enum fields are always written, None included; only canSkip is omitted when

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class VideoAdEvent
 {
-	public static VideoAdEvent DeserializeJson(JsonObject json)
+	public static VideoAdEvent DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

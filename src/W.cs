@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class W
 {
-	public static W DeserializeJson(JsonObject json)
+	public static W DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

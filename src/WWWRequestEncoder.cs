@@ -10,7 +10,7 @@ public static class WWWRequestEncoder
 	public static T DecodeResponse<T>(WWWRequest request, Func<string, T> decoder)
 	{
 		string text = request.www.ResponseText();
-		JsonObject json = JsonObject.Parse(text);
+		JSONObject json = JSONObject.Parse(text);
 		if (json != null && json.GetString("_t") == "Error")
 		{
 			throw ErrorException.DeserializeJson(json);

@@ -2,7 +2,7 @@ using Boomlagoon.JSON;
 
 public class WealthEnchant
 {
-	public static WealthEnchant DeserializeJson(JsonObject json)
+	public static WealthEnchant DeserializeJson(JSONObject json)
 	{
 		if (json == null)
 		{

@@ -17,12 +17,12 @@ public class GetStarsResponse {
 	/// Deserialize from string
     /// </summary>
     public static GetStarsResponse Deserialize(string s) {
-        return DeserializeJson(JsonObject.Parse(s));
+        return DeserializeJson(JSONObject.Parse(s));
     }
 	/// <summary>
     /// Deserialize from json object
     /// </summary>
-	public static GetStarsResponse DeserializeJson(JsonObject source) {
+	public static GetStarsResponse DeserializeJson(JSONObject source) {
 		if (source == null) {
 			return null;
 		}
@@ -71,15 +71,15 @@ public class GetStarsResponse {
 	/// <summary>
 	/// Serilaize to json
 	/// </summary>
-	public JsonObject SerializeJson() {
-		var target = new JsonObject();
+	public JSONObject SerializeJson() {
+		var target = new JSONObject();
 		// The "_t" field carries the type name that AutoJsonDecoder switches on, so it must match
 		// the case label exactly.
 		target.Add("_t", "GetStarsResponse");
 		if (this.stars != null) {
-			var starsObj = new JsonObject();
+			var starsObj = new JSONObject();
 			foreach (var kvp in stars) {
-				var dictionary = new JsonObject();
+				var dictionary = new JSONObject();
 				foreach (var item in kvp.Value) {
 					dictionary.Add(item.Key.ToString(), (long)item.Value);
 				}
@@ -105,12 +105,12 @@ public class LevelConfigPatchResponse
     /// </summary>
     public static LevelConfigPatchResponse Deserialize(string s)
     {
-        return DeserializeJson(JsonObject.Parse(s));
+        return DeserializeJson(JSONObject.Parse(s));
     }
     /// <summary>
     /// Deserialize from json object
     /// </summary>
-    public static LevelConfigPatchResponse DeserializeJson(JsonObject source)
+    public static LevelConfigPatchResponse DeserializeJson(JSONObject source)
     {
         if (source == null)
         {
@@ -144,9 +144,9 @@ public class LevelConfigPatchResponse
     /// <summary>
     /// Serilaize to json
     /// </summary>
-    public JsonObject SerializeJson()
+    public JSONObject SerializeJson()
     {
-        var target = new JsonObject();
+        var target = new JSONObject();
         target.Add("_t", "LevelConfigPatchResponse");
         if (this.patchVersion != 0)
         {
@@ -164,7 +164,7 @@ public class LevelConfigPatchResponse
                 else
                 {
                     // Null items are written as JSON null so that list positions are kept.
-                    levelsArr.Add(new JSONValue((JsonObject)null));
+                    levelsArr.Add(new JSONValue((JSONObject)null));
                 }
             }
             target.Add("levels", levelsArr);
@@ -193,12 +193,12 @@ public class LevelConfigPatch
     /// </summary>
     public static LevelConfigPatch Deserialize(string s)
     {
-        return DeserializeJson(JsonObject.Parse(s));
+        return DeserializeJson(JSONObject.Parse(s));
     }
     /// <summary>
     /// Deserialize from json object
     /// </summary>
-    public static LevelConfigPatch DeserializeJson(JsonObject source)
+    public static LevelConfigPatch DeserializeJson(JSONObject source)
     {
         if (source == null)
         {
@@ -229,9 +229,9 @@ public class LevelConfigPatch
     /// <summary>
     /// Serilaize to json
     /// </summary>
-    public JsonObject SerializeJson()
+    public JSONObject SerializeJson()
     {
-        var target = new JsonObject();
+        var target = new JSONObject();
         target.Add("_t", "LevelConfigPatch");
         // Only campaign is checked for null. The numeric fields are checked against zero instead.
         if (this.campaign != null)

@@ -79,18 +79,18 @@ public class DataTests
 	[Fact]
 	public void AutoJsonDecoderDecodesTheContentIntoTheTypeTheHintNames()
 	{
-		var progress = (LevelProgress)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"state\":\"Completed\",\"MaxScores\":900}"), "LevelProgress");
+		var progress = (LevelProgress)AutoJsonDecoder.DeserializeJson(JSONObject.Parse("{\"state\":\"Completed\",\"MaxScores\":900}"), "LevelProgress");
 		Assert.Equal(LevelStatus.Completed, progress.state);
 		Assert.Equal(900, progress.MaxScores);
-		Assert.Equal("uid1", ((FriendInfo)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"uid\":\"uid1\"}"), "FriendInfo")).uid);
-		Assert.Equal("wrong_password", ((ErrorException)AutoJsonDecoder.DeserializeJson(JsonObject.Parse("{\"error\":\"wrong_password\"}"), "Error")).error);
+		Assert.Equal("uid1", ((FriendInfo)AutoJsonDecoder.DeserializeJson(JSONObject.Parse("{\"uid\":\"uid1\"}"), "FriendInfo")).uid);
+		Assert.Equal("wrong_password", ((ErrorException)AutoJsonDecoder.DeserializeJson(JSONObject.Parse("{\"error\":\"wrong_password\"}"), "Error")).error);
 	}
 
 	[Fact]
 	public void AutoJsonDecoderLogsAnUnknownHintAndReturnsNull()
 	{
 		object result = new object();
-		string printed = TestGame.Printed(() => result = AutoJsonDecoder.DeserializeJson(new JsonObject(), "Cardconfig"));
+		string printed = TestGame.Printed(() => result = AutoJsonDecoder.DeserializeJson(new JSONObject(), "Cardconfig"));
 		Assert.Null(result);
 		Assert.Contains("Error: Unknown type hint Cardconfig", printed);
 	}
@@ -98,7 +98,7 @@ public class DataTests
 	[Fact]
 	public void ParserReadsNestingNumbersBooleansAndNull()
 	{
-		var json = JsonObject.Parse(" { \"z\" : { \"list\" : [ 1 , 2.5 , -3 , true , false , null , \"s\" , { } , [ ] ] } ,"
+		var json = JSONObject.Parse(" { \"z\" : { \"list\" : [ 1 , 2.5 , -3 , true , false , null , \"s\" , { } , [ ] ] } ,"
 			+ " \"big\": 18446744073709551615, \"exp\": 1e3, \"pos\": [1, -0.5, 2] }");
 		Assert.Equal(new[] { "z", "big", "exp", "pos" }, json.Select(pair => pair.Key));
 		var list = json.GetObject("z").GetArray("list").ToList();
@@ -111,19 +111,19 @@ public class DataTests
 		Assert.Equal(JSONValueType.Ulong, json.First(pair => pair.Key == "big").Value.Type);
 		Assert.Equal(1000, json.GetLong("exp"));
 		Assert.Equal(new Vector3(1f, -0.5f, 2f), json.GetVector3("pos"));
-		Assert.Equal(json.ToString(), JsonObject.Parse(json.ToString()).ToString());
+		Assert.Equal(json.ToString(), JSONObject.Parse(json.ToString()).ToString());
 	}
 
 	[Fact]
 	public void EscapesAndNonAsciiSurviveWritingAndReading()
 	{
-		var json = JsonObject.Parse("{\"s\":\"q\\\"b\\\\s\\/n\\nt\\tr\\r\\u00e9\\u0416\"}");
+		var json = JSONObject.Parse("{\"s\":\"q\\\"b\\\\s\\/n\\nt\\tr\\r\\u00e9\\u0416\"}");
 		Assert.Equal("q\"b\\s/n\nt\tr\ré\u0416", json.GetString("s"));
 		const string text = "Ёлка \"1\"\\\u0001\b\f";
-		var written = new JsonObject();
+		var written = new JSONObject();
 		written.Add("s", Utils.EncodeNonAsciiCharacters(text));
 		Assert.DoesNotContain("Ё", written.ToString());
-		Assert.Equal(text, Utils.DecodeEncodedNonAsciiCharacters(JsonObject.Parse(written.ToString()).GetString("s")));
+		Assert.Equal(text, Utils.DecodeEncodedNonAsciiCharacters(JSONObject.Parse(written.ToString()).GetString("s")));
 	}
 
 	[Theory]
@@ -140,7 +140,7 @@ public class DataTests
 	[InlineData("{\"a\":1} {}")]
 	public void ParserReturnsNullForMalformedOrNonObjectText(string text)
 	{
-		Assert.Null(JsonObject.Parse(text));
+		Assert.Null(JSONObject.Parse(text));
 	}
 
 	[Fact]

@@ -9,7 +9,7 @@ namespace Boomlagoon.JSON
 		internal long integer;
 		internal ulong unsigned;
 
-		public JSONValue(JsonObject obj)
+		public JSONValue(JSONObject obj)
 		{
 			Type = obj == null ? JSONValueType.Null : JSONValueType.Object;
 			Obj = obj;
@@ -26,7 +26,7 @@ namespace Boomlagoon.JSON
 
 		public bool Boolean { get; internal set; }
 
-		public JsonObject Obj { get; internal set; }
+		public JSONObject Obj { get; internal set; }
 
 		public JSONArray Array { get; internal set; }
 
@@ -60,7 +60,7 @@ namespace Boomlagoon.JSON
 			return new JSONValue(JSONValueType.Boolean) { Boolean = boolean };
 		}
 
-		public static implicit operator JSONValue(JsonObject obj)
+		public static implicit operator JSONValue(JSONObject obj)
 		{
 			return new JSONValue(obj);
 		}

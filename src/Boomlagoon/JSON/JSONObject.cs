@@ -12,7 +12,7 @@ namespace Boomlagoon.JSON
 	/// Pairs keep the order they were added in. A missing key reads as null for strings, objects
 	/// and arrays, 0 for numbers, false for booleans and zero for vectors.
 	/// </summary>
-	public class JsonObject : IEnumerable<KeyValuePair<string, JSONValue>>
+	public class JSONObject : IEnumerable<KeyValuePair<string, JSONValue>>
 	{
 		private readonly Dictionary<string, JSONValue> values = new Dictionary<string, JSONValue>();
 
@@ -39,7 +39,7 @@ namespace Boomlagoon.JSON
 			return values.TryGetValue(key, out value) ? value.Long : 0;
 		}
 
-		public JsonObject GetObject(string key)
+		public JSONObject GetObject(string key)
 		{
 			JSONValue value;
 			return values.TryGetValue(key, out value) ? value.Obj : null;
@@ -64,7 +64,7 @@ namespace Boomlagoon.JSON
 		/// <summary>
 		/// Null when the text is not one well-formed JSON object.
 		/// </summary>
-		public static JsonObject Parse(string jsonString)
+		public static JSONObject Parse(string jsonString)
 		{
 			if (jsonString == null)
 			{
@@ -119,7 +119,7 @@ namespace Boomlagoon.JSON
 			char c = Next(s, ref i);
 			if (c == '{')
 			{
-				var obj = new JsonObject();
+				var obj = new JSONObject();
 				i++;
 				if (Next(s, ref i) == '}')
 				{
