@@ -1,146 +1,150 @@
 using System.Collections.Generic;
-using System.Linq;
 
-public class GoldPackConfig
+public class RubySetup : RubySetupAbstract
 {
-    public GoldPack Pack;
-    public int Gold;
-    public int Ruby;
+    public DictionaryFixed<SpellKind, int> BoosterPrice;
+    public DictionaryFixed<SpellKind, int> BoosterCount;
+    public List<GoldPackConfig> goldExchangeRates;
+    public DictionaryFixed<GoldPack, GoldPackConfig> GoldExchangeRatesDict;
+    public List<SpellKind> Boosters;
+    public List<KeyValuePair<int, int>> starsExchangeRates;
+    public DictionaryFixed<int, int> StarsExchangeRatesDict;
 
-    public int GetBonusGold()
+    public RubySetup()
     {
-        // Gold beyond what the rubies buy at the set ratio, e.g. 12000 gold for 10 rubies at 1000
-        // per ruby gives 2000.
-        return Gold - The.rubySetup.RubiesToGoldRatio * Ruby;
+        // Ruby cost of each booster; its keys also define the Boosters list built at the end of
+        // the constructor.
+        BoosterPrice = new DictionaryFixed<SpellKind, int>() {
+            { SpellKind.TimeFreeze, 10},
+            { SpellKind.AddMoves, 15},
+            { SpellKind.AddTime, 15},
+            { SpellKind.Shuffle, 20},
+            { SpellKind.Joker, 15 },
+            { SpellKind.Mega, 30 },
+            { SpellKind.Killer, 50 },
+            { SpellKind.RemoveAllMummy, 10 },
+            { SpellKind.ShowNextDeckCard, 50 },
+            { SpellKind.ShowAllBoardCards, 50 },
+            { SpellKind.RemoveAllLians, 20 },
+            { SpellKind.OpenAllLocks, 25 },
+            { SpellKind.RemoveAllLeafs, 30 }
+        };
+
+        BoosterCount = new DictionaryFixed<SpellKind, int>() {
+            { SpellKind.TimeFreeze, 1},
+            { SpellKind.AddMoves, 1},
+            { SpellKind.AddTime, 1},
+            { SpellKind.Shuffle, 1},
+            { SpellKind.Joker, 1 },
+            { SpellKind.Mega, 1 },
+            { SpellKind.Killer, 1 },
+            { SpellKind.RemoveAllMummy, 1 },
+            { SpellKind.ShowNextDeckCard, 1 },
+            { SpellKind.ShowAllBoardCards, 1 },
+            { SpellKind.RemoveAllLians, 1 },
+            { SpellKind.OpenAllLocks, 1 },
+            { SpellKind.RemoveAllLeafs, 1 }
+        };
+
+        // Larger packs give more gold per ruby: 25 rubies buy 25000 gold (1000 each), 1000 rubies
+        // buy 1250000 (1250 each).
+        goldExchangeRates = new List<GoldPackConfig>() {
+            new GoldPackConfig(){ Gold = 25000, Ruby = 25},
+            new GoldPackConfig(){ Pack=GoldPack.Pack50, Gold = 52500, Ruby = 50},
+            new GoldPackConfig(){ Pack=GoldPack.Pack100, Gold = 110000, Ruby = 100},
+            new GoldPackConfig(){ Pack=GoldPack.Pack200, Gold = 230000, Ruby = 200},
+            new GoldPackConfig(){ Pack=GoldPack.Pack500, Gold = 600000, Ruby = 500},
+            new GoldPackConfig(){ Pack=GoldPack.Pack1000, Gold = 1250000, Ruby = 1000}
+        };
+
+        // Pairs of stars to rubies, 5 rubies per star except the last: 100 stars give 400 rubies.
+        starsExchangeRates = new List<KeyValuePair<int, int>>()
+        {
+            new KeyValuePair<int, int>(2, 10),
+            new KeyValuePair<int, int>(5, 25),
+            new KeyValuePair<int, int>(10, 50),
+            new KeyValuePair<int, int>(20, 100),
+            new KeyValuePair<int, int>(30, 150),
+            new KeyValuePair<int, int>(100, 400),
+        };
+
+        StarsExchangeRatesDict = new DictionaryFixed<int, int>();
+        GoldExchangeRatesDict = new DictionaryFixed<GoldPack, GoldPackConfig>();
+
+        // Reads through the overriding properties, so the lists must be assigned above first;
+        // duplicate Pack values would make Add fail.
+        foreach (var gold in GoldExchangeRates)
+        {
+            GoldExchangeRatesDict.Add(gold.Pack, gold);
+        }
+
+        foreach (var pair in StarsExchangeRates)
+        {
+            StarsExchangeRatesDict.Add(pair.Key, pair.Value);
+        }
+
+        Boosters = new List<SpellKind>();
+        // Booster order follows the enumeration order of BoosterPrice.
+        foreach (var pair in BoosterPrice)
+        {
+            Boosters.Add(pair.Key);
+        }
     }
-}
 
-public abstract class RubySetupAbstract
-{
-    #region BOOSTERS
+    public override int GetBoosterCount(SpellKind spellKind)
+    {
+        // Unknown boosters report 0 instead of throwing.
+        if (!BoosterCount.ContainsKey(spellKind))
+            return 0;
 
-    public abstract int GetBoosterPrice(SpellKind spellKind);
-    public abstract int GetBoosterCount(SpellKind spellKind);
+        return BoosterCount[spellKind];
+    }
 
-    #endregion
+    public override int GetBoosterPrice(SpellKind spellKind)
+    {
+        if (!BoosterPrice.ContainsKey(spellKind))
+            return 0;
 
-    #region GIFTS
+        return BoosterPrice[spellKind];
+    }
 
-    #endregion
-
-    #region EXCHANGE
-
-    public abstract List<GoldPackConfig> GoldExchangeRates { get; }
-
-    public abstract GoldPackConfig GetGoldExchangeRate(GoldPack pack);
-
-    public abstract List<SpellKind> GetBoosters();
-
-    public abstract List<KeyValuePair<int, int>> StarsExchangeRates { get; }
-
-    public abstract int GetStarsExchangeRate(int stars);
-
-    #endregion
-
-    #region GENERAL
-
-    public abstract int StartingRubies();
-
-    #endregion
-
-    #region LIVES
-
-    public virtual int MaxLives { get { return 5; } }
-
-    /// <summary>
-    /// Seconds per life refill: 1800 normally, 900 with fast refill at the 0.5 multiplier.
-    /// </summary>
-    public virtual int LifeIncomeDelay
+    public override List<GoldPackConfig> GoldExchangeRates
     {
         get
         {
-            int defaultRefillSeconds = 1800; //полчаса
-
-            if (Integration.FastRefillActive())
-            {
-                // The product is cast to int, so fractions of a second are dropped.
-                return (int)(defaultRefillSeconds * LifeRefillMultiplier);
-            }
-
-            return defaultRefillSeconds;
+            return goldExchangeRates;
         }
     }
 
-    public virtual float LifeRefillMultiplier
+    public override List<SpellKind> GetBoosters()
     {
-        get { return 0.5f; }
-    }
-
-    public virtual float GiftsInterval
-    {
-        get
-        {
-            // Seconds in one day, 86400.
-            return 1 * 24 * 60 * 60; //1 раз в сутки
-        }
-    }
-
-    public virtual int StarToRubyRatio { get { return 5; } }
-    public virtual int LifeToRubyRatio { get { return 5; } }
-
-    #endregion
-
-    #region MONEY
-
-    public virtual int RubiesToGoldRatio { get { return 1000; } }
-
-    #endregion
-    //время в секундах, раз в которое приходит новая инфа о параметрах кристалов
-    public virtual int WealthUpdateTimeout { get { return 5; } }
-
-    public virtual int GetRubyRewardForMissionOnce(Campaign campaign, int level)
-    {
-        return 0;
-    }
-    public virtual int GetRubyRewardForMissionEveryWin(Campaign campaign, int level)
-    {
-        return 0;
-    }
-
-    public virtual int CampaignUnlockerPrice { get { return 0; } }
-
-    //для покупки рубинов, если не хватает на расходку. бесплатно пользоваться нельзя
-    public virtual int KeyPrice { get { return 8; } }
-
-    public virtual int LevelUnlockPrice { get { return 80; } }
-
-    public virtual bool UseFastPurchase(SpellKind spellKind, out PurchaseKind type)
-    {
-        type = PurchaseKind.None;
-        return false;
+        return Boosters;
     }
 
     /// <summary>
-    /// Picks the cheapest ruby pack whose value is at least price, reading values at call time;
-    /// returns None when no pack is big enough.
+    /// Only star counts listed in starsExchangeRates are valid; any other value throws on lookup.
     /// </summary>
-    public PurchaseKind GetMinimalPack(int price)
+    public override int GetStarsExchangeRate(int stars)
     {
-        int minPrice = int.MaxValue;
-        PurchaseKind result = PurchaseKind.None;
+        return StarsExchangeRatesDict[stars];
+    }
 
-        //integer values in paymentInfo can be changed from server, so let's know, maybe, something has changed
-        foreach (PurchaseKind pack in The.paymentService.GetAllRubiesPacks())
+    public override GoldPackConfig GetGoldExchangeRate(GoldPack pack)
+    {
+        // Throws for a pack with no configured entry.
+        return GoldExchangeRatesDict[pack];
+    }
+
+    public override int StartingRubies()
+    {
+        return 55;
+    }
+
+    public override List<KeyValuePair<int, int>> StarsExchangeRates
+    {
+        get
         {
-            int prc = Payments.GetItemValue(pack);
-            // Strict less-than keeps the first pack found when two have the same value.
-            if (prc < minPrice && prc >= price)
-            {
-                minPrice = prc;
-                result = pack;
-            }
+            return starsExchangeRates;
         }
-
-        return result;
     }
 }
