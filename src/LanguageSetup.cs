@@ -60,7 +60,6 @@ public class LanguageSetup
         foreach(Language l in Enum.GetValues(typeof(Language)))
         {
             var isAllowed = IsLanguageAllowed(l);
-            // isNotNone and isNotAll are true when the language is not None or All.
             var isNotNone = l != Language.None;
             var isNotAll = l != Language.All;
 

@@ -577,7 +577,7 @@ public class LevelButtonNewUnity : LevelButtonNew
                 break;
             case LevelSprite.LevelMapRequirementsCurrentMet:
                 NGUITools.SetActiveSelf(icon.gameObject, true);
-                icon.sprite = GetLevelMapRequirementsMet();
+                icon.sprite = GetLevelMapRequirementsCurrentMet();
                 if (currentGameObject != null) {
                     NGUITools.SetActiveSelf(currentGameObject.gameObject, true);
                 }
@@ -591,7 +591,7 @@ public class LevelButtonNewUnity : LevelButtonNew
                 break;
             case LevelSprite.LevelMapRequirementsCurrentLocked:
                 NGUITools.SetActiveSelf(icon.gameObject, true);
-                icon.sprite = GetLevelMapRequirementsCurrent();
+                icon.sprite = GetLevelMapRequirementsCurrentLocked();
                 if (currentGameObject != null) {
                     NGUITools.SetActiveSelf(currentGameObject.gameObject, true);
                 }
@@ -735,7 +735,7 @@ public class LevelButtonNewUnity : LevelButtonNew
     /// <summary>
     /// These requirement getters have no fallback and may return null if the field is not set.
     /// </summary>
-    private Sprite GetLevelMapRequirementsMet()
+    private Sprite GetLevelMapRequirementsCurrentMet()
     {
         return LevelMapRequirementsCurrentMet;
     }
@@ -751,7 +751,7 @@ public class LevelButtonNewUnity : LevelButtonNew
         return LevelMapRequirementsDone;
     }
 
-    private Sprite GetLevelMapRequirementsCurrent()
+    private Sprite GetLevelMapRequirementsCurrentLocked()
     {
         return LevelMapRequirementsCurrentLocked;
     }
